@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+
+/// <summary>
+/// Declares no members, so it adds nothing beyond MonoBehaviour when attached.
+/// </summary>
+public class Levels : MonoBehaviour
+{
+}

@@ -1,0 +1,87 @@
+using UnityEngine;
+
+public class WeldingPlayerpref : MonoBehaviour
+{
+	public static bool WeldingCheck;
+
+	public GameObject[] Weld;
+
+	private void Start()
+	{
+	}
+
+	/// <summary>
+	/// This does nothing until WeldingCheck is set. It shows exactly one of six models, taken from
+	/// the first key Weld1..Weld6 that reads 1. If none reads 1, visibility is left as it is. Weld
+	/// needs at least six elements.
+	/// </summary>
+	private void Update()
+	{
+		if (!WeldingCheck)
+		{
+			return;
+		}
+		if (PlayerPrefs.GetInt("Weld1") == 1)
+		{
+			Weld[0].SetActive(value: true);
+			Weld[1].SetActive(value: false);
+			Weld[2].SetActive(value: false);
+			Weld[3].SetActive(value: false);
+			Weld[4].SetActive(value: false);
+			Weld[5].SetActive(value: false);
+		}
+		else if (PlayerPrefs.GetInt("Weld2") == 1)
+		{
+			Weld[0].SetActive(value: false);
+			Weld[1].SetActive(value: true);
+			Weld[2].SetActive(value: false);
+			Weld[3].SetActive(value: false);
+			Weld[4].SetActive(value: false);
+			Weld[5].SetActive(value: false);
+		}
+		else if (PlayerPrefs.GetInt("Weld3") == 1)
+		{
+			Weld[0].SetActive(value: false);
+			Weld[1].SetActive(value: false);
+			Weld[2].SetActive(value: true);
+			Weld[3].SetActive(value: false);
+			Weld[4].SetActive(value: false);
+			Weld[5].SetActive(value: false);
+		}
+		else if (PlayerPrefs.GetInt("Weld4") == 1)
+		{
+			Weld[0].SetActive(value: false);
+			Weld[1].SetActive(value: false);
+			Weld[2].SetActive(value: false);
+			Weld[3].SetActive(value: true);
+			Weld[4].SetActive(value: false);
+			Weld[5].SetActive(value: false);
+		}
+		else if (PlayerPrefs.GetInt("Weld5") == 1)
+		{
+			Weld[0].SetActive(value: false);
+			Weld[1].SetActive(value: false);
+			Weld[2].SetActive(value: false);
+			Weld[3].SetActive(value: false);
+			Weld[4].SetActive(value: true);
+			Weld[5].SetActive(value: false);
+		}
+		else if (PlayerPrefs.GetInt("Weld6") == 1)
+		{
+			Weld[0].SetActive(value: false);
+			Weld[1].SetActive(value: false);
+			Weld[2].SetActive(value: false);
+			Weld[3].SetActive(value: false);
+			Weld[4].SetActive(value: false);
+			Weld[5].SetActive(value: true);
+		}
+		// Each frame while the flag is set queues another t1. The first one clears the flag 2 s
+		// after the check began.
+		Invoke("t1", 2f);
+	}
+
+	private void t1()
+	{
+		WeldingCheck = false;
+	}
+}

@@ -9,31 +9,8 @@ using UnityEngine.Analytics;
 /// price, marks the item owned and selected in PlayerPrefs, then closes its panel through
 /// name-based Invoke calls.
 /// </summary>
-public class Unlocked_Items : MonoBehaviour
+public partial class Unlocked_Items : MonoBehaviour
 {
-    public GameObject BG_Particle;
-    public GameObject SP_Anim;
-    public AudioClip PannelOut;
-    public GameObject[] Paint_Reset_Buttons;
-    //Spoiler6
-    public GameObject SpoilerPannel;
-    public GameObject SpoilerAnim;
-    public GameObject Spoiler_Grey_Pf;
-    public GameObject Spoiler_Green;
-    public GameObject Clickable6;
-    public GameObject Agree_Pannel;
-    //Bottle
-    public GameObject BottleTransform;
-    public GameObject BottlePannel;
-    public GameObject BottleAnim;
-    //fueling
-    public GameObject FuelFillerTransform;
-    public GameObject FuelFillerPannel;
-    public GameObject FuelFillerAnim;
-    //Shared
-    public GameObject Clickable7;
-    public GameObject NotEnoughCredit;
-    public static bool CheckUnLocked;
     //Spoilers
     public void Spoilers6()
     {
@@ -49,8 +26,8 @@ public class Unlocked_Items : MonoBehaviour
             PlayerPrefs.SetInt("Diamond", Credit);
             // Nothing in this method reads P_Spoilers_6, so calling it again charges 190 again.
             PlayerPrefs.SetInt("P_Spoilers_6", 1);
-            // This is static, so it is shared by every instance and stays true for the rest of the
-            // session once any purchase succeeds. Nothing in this class sets it back to false.
+            // This is static, so it is shared by every instance. It stays true until Update
+            // (Unlocked_Items.14.cs) has refreshed the lock overlays and set it back to false.
             CheckUnLocked = true;
             // SP_Anim is shared by all three item kinds. It is switched on at purchase and
             // switched off again by whichever panel-closing method runs.

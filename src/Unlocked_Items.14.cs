@@ -5,49 +5,8 @@ using UnityEngine;
 /// work on frames after another script sets CheckUnLocked, and it only ever hides overlays, never
 /// shows them again.
 /// </summary>
-public class Unlocked_Items : MonoBehaviour 
+public partial class Unlocked_Items : MonoBehaviour 
 {
-/// <summary>
-/// Each array is filled in the Inspector with overlays in key order. Most sections use indices 0 to
-/// 5, so those arrays need at least six assigned entries. Spray, Flush, Hammer2, Paint and
-/// Paint_Design need five.
-/// </summary>
-public GameObject[] Screw_Unlocked;
-public GameObject[] Wheel_Unlocked1;
-public GameObject[] Wheel_Unlocked2;
-public GameObject[] Inflator_Unlocked;
-public GameObject[] Screw_Small_Unlocked;
-public GameObject[] Bulb_Unlocked1;
-public GameObject[] Bulb_Unlocked2;
-public GameObject[] Spray_Unlocked;
-public GameObject[] Wrench_Unlocked;
-public GameObject[] Weld_Unlocked;
-public GameObject[] Hammer_Unlocked;
-public GameObject[] Brush_Unlocked;
-public GameObject[] Flush_Unlocked;
-public GameObject[] Sponge_Unlocked;
-public GameObject[] SpongeBig_Unlocked;
-public GameObject[] Dryer_Unlocked;
-public GameObject[] Towel_Unlocked;
-public GameObject[] Hammer2_Unlocked;
-public GameObject[] Brush2_Unlocked;
-public GameObject[] Weld2_Unlocked;
-public GameObject[] Towel2_Unlocked;
-public GameObject[] Paint_Unlocked;
-public GameObject[] Paint_Design_Unlocked;
-public GameObject[] Rims_Unlocked;
-public GameObject[] Stickers_Unlocked;
-public GameObject[] Glass_Unlocked;
-public GameObject[] Spoilers_Unlocked;
-public GameObject[] Bottle_Unlocked;
-public GameObject[] FuelFilling_Unlocked;
-
-
-/// <summary>
-/// This flag is static, so one flag serves every instance. The first instance whose Update sees it
-/// true runs the pass and clears it, so any instance updating after that sees false.
-/// </summary>
-public static bool CheckUnLocked;
 
 /// <summary>
 /// Most frames cost only the flag test. The pass runs in the first Update after the flag is set.

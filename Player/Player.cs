@@ -1,0 +1,108 @@
+// The engine player's part, in its plainest form: it loads the scenes of the scene table, runs
+// frames of 1/30 s and takes typed commands for the mouse, the keys, the UI buttons and time.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Player
+{
+	public const string PrefsFile = "PlayerPrefs.txt";
+
+	public static void Main()
+	{
+		Run(Console.In, PrefsFile);
+	}
+
+	/// <summary>A launch: scene "Logo", then one command a line until quit or the end of the input.</summary>
+	public static void Run(TextReader input, string prefsFile)
+	{
+		Host.SceneBuilder = SceneTable.Build;
+		Host.Launch(prefsFile, "Logo");
+		string line;
+		while (!Host.quitting && (line = input.ReadLine()) != null)
+		{
+			string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+			if (w.Length == 0 || w[0].StartsWith("#")) continue;
+			if (w[0] == "quit") break;
+			try { Command(w); }
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException) { Host.Print("? " + line); }
+		}
+		Host.Quit();
+	}
+
+	static float F(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	static void Command(string[] w)
+	{
+		switch (w[0])
+		{
+			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); Host.Frame(); break;
+			case "press": Press(w[1], w[2], w.Skip(3).ToArray()); break;
+			case "down": Host.MouseDown(F(w[1]), F(w[2])); Host.Frame(); break;
+			case "move": Host.MouseMove(F(w[1]), F(w[2])); Host.Frame(); break;
+			case "up": Host.MouseUp(); Host.Frame(); break;
+			case "key": Host.Key((KeyCode)Enum.Parse(typeof(KeyCode), w[1])); Host.Frame(); break;
+			case "wait": for (int i = (int)Math.Round(F(w[1]) / Host.FrameTime); i > 0 && !Host.quitting; i--) Host.Frame(); break;
+			case "show": Show(); break;
+			case "get": Get(w[1]); break;
+			case "prefs": Prefs(); break;
+			default: Host.Print("? " + string.Join(" ", w)); break;
+		}
+	}
+
+	static GameObject Find(string name)
+	{
+		return Host.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Host.Objects.FirstOrDefault(o => o.name == name);
+	}
+
+	/// <summary>A UI button: calls the public method of the script on the object, then runs a frame.</summary>
+	static void Press(string name, string method, string[] args)
+	{
+		GameObject go = Find(name);
+		if (go == null || !go.activeInHierarchy) { Host.Print("no active " + name); return; }
+		foreach (Component c in Host.ComponentsOf(go).ToArray())
+		{
+			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
+			if (!(c is MonoBehaviour) || m == null || m.GetParameters().Length != args.Length) continue;
+			object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+			try { m.Invoke(c, values); }
+			catch (TargetInvocationException e) { Host.Print("exception " + method + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
+			Host.Frame();
+			return;
+		}
+		Host.Print("no method " + method + " on " + name);
+	}
+
+	static void Show()
+	{
+		foreach (GameObject go in Host.Objects.Where(o => o.activeInHierarchy))
+		{
+			UnityEngine.UI.Text text = Host.ComponentsOf(go).OfType<UnityEngine.UI.Text>().FirstOrDefault();
+			Host.Print(text == null ? go.name : go.name + " \"" + text.text + "\"");
+		}
+	}
+
+	static void Get(string name)
+	{
+		GameObject go = Find(name);
+		if (go == null) { Host.Print("no " + name); return; }
+		Host.Print(go.name + (go.activeInHierarchy ? " active" : " inactive") + " at " + go.transform.position);
+		foreach (Component c in Host.ComponentsOf(go))
+		{
+			if (c is Transform) continue;
+			string state = c is Behaviour b ? (b.enabled ? " enabled" : " disabled") : c is Renderer r ? (r.enabled ? " enabled" : " disabled") : "";
+			if (c.GetType().Assembly == typeof(GameObject).Assembly)
+				foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.DeclaringType != typeof(UnityEngine.Object) && f.DeclaringType != typeof(Component) && f.Name != "enabled"))
+					state += " " + f.Name + "=" + f.GetValue(c);
+			Host.Print("  " + c.GetType().Name + state);
+		}
+	}
+
+	static void Prefs()
+	{
+		foreach (var p in Host.Prefs) Host.Print(p.Key + " " + p.Value);
+	}
+}

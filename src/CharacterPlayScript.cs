@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the CheckCompleteFirst flag that CarAssemblyTasks and Select_Level set. Nothing in src
+/// reads it.
+/// </summary>
+public class CharacterPlayScript : MonoBehaviour {
+	public static bool CheckCompleteFirst;
+}

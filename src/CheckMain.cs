@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds the Check_Main flag that Select_Level and Select_Character_LR raise. Nothing in src reads
+/// it.
+/// </summary>
+public class CheckMain : MonoBehaviour {
+	public static bool Check_Main;
+}

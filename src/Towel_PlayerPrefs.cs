@@ -1,0 +1,82 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows exactly one of six towel objects, chosen from saved flags Towel1..Towel6; the Towel array
+/// needs six entries. Car_4Tasks and Unlocked_Items.8 raise TowelCheck when the choice changes.
+/// </summary>
+public class Towel_PlayerPrefs : MonoBehaviour {
+	public static bool TowelCheck;
+	public GameObject[] Towel;
+
+	// Update is called once per frame
+	void Update ()
+	{
+		if (TowelCheck == true)
+		{
+			// The checks run in order, so when several flags are 1 the lowest numbered one wins;
+			// if none is set, nothing is changed.
+			if(PlayerPrefs.GetInt("Towel1") == 1)
+			{
+				Towel[0].SetActive(true);
+				Towel[1].SetActive(false);
+				Towel[2].SetActive(false);
+				Towel[3].SetActive(false);
+				Towel[4].SetActive(false);
+				Towel[5].SetActive(false);
+			}
+			else if(PlayerPrefs.GetInt("Towel2") == 1)
+			{
+				Towel[0].SetActive(false);
+				Towel[1].SetActive(true);
+				Towel[2].SetActive(false);
+				Towel[3].SetActive(false);
+				Towel[4].SetActive(false);
+				Towel[5].SetActive(false);
+			}
+			else if(PlayerPrefs.GetInt("Towel3") == 1)
+			{
+				Towel[0].SetActive(false);
+				Towel[1].SetActive(false);
+				Towel[2].SetActive(true);
+				Towel[3].SetActive(false);
+				Towel[4].SetActive(false);
+				Towel[5].SetActive(false);
+			}
+			else if(PlayerPrefs.GetInt("Towel4") == 1)
+			{
+				Towel[0].SetActive(false);
+				Towel[1].SetActive(false);
+				Towel[2].SetActive(false);
+				Towel[3].SetActive(true);
+				Towel[4].SetActive(false);
+				Towel[5].SetActive(false);
+			}
+			else if(PlayerPrefs.GetInt("Towel5") == 1)
+			{
+				Towel[0].SetActive(false);
+				Towel[1].SetActive(false);
+				Towel[2].SetActive(false);
+				Towel[3].SetActive(false);
+				Towel[4].SetActive(true);
+				Towel[5].SetActive(false);
+			}
+			else if(PlayerPrefs.GetInt("Towel6") == 1)
+			{
+				Towel[0].SetActive(false);
+				Towel[1].SetActive(false);
+				Towel[2].SetActive(false);
+				Towel[3].SetActive(false);
+				Towel[4].SetActive(false);
+				Towel[5].SetActive(true);
+			}
+			// While TowelCheck stays true, this runs every frame and queues another t1 each time;
+			// the refresh stops two seconds after the first call.
+			Invoke("t1",2.0f);
+		}
+	}
+
+	void t1()
+	{
+		TowelCheck = false;
+	}
+}

@@ -36,12 +36,12 @@ static partial class SceneTable
 	static partial void CarAssembly();
 	static partial void Paint();
 	static partial void TracingBook();
-	/// <summary>What every scene holds besides its own objects (music, rewards, the camera's script).</summary>
+	/// <summary>What every scene holds besides its own objects and the main camera (music, rewards).</summary>
 	static partial void EveryScene(string name);
 
 	public static void Build(string name)
 	{
-		GameObject cam = Obj("Main Camera", typeof(Camera));
+		GameObject cam = Obj("MainCamera", typeof(Camera), typeof(UPixelPerfectCamera));
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 0, -10);
 		Action build;

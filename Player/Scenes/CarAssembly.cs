@@ -1,0 +1,53 @@
+// The car assembly: CarAssemblyTasks with its six step frames (CarFrame0..5, under
+// CarAssembleProcess, which Next opens), and the tyre step on frame 3: CarFrame_TyreChange, the
+// eight frame parts it locks while paused, and the four wheel slots (WheelTransform1..4, each with
+// its CarFrame_WheelN and six wheels of its own).
+using UnityEngine;
+
+static partial class SceneTable
+{
+	static partial void CarAssembly()
+	{
+		CarAssemblyTasks tasks = Add<CarAssemblyTasks>("CarAssemblyTasks");
+		Add<LeaderboardManager>("LeaderboardManager");
+		// Close shuts the in-app panel that InApp_Button opens.
+		tasks.ClosePannel = Obj("InApp");
+		Obj("ClosePannelAnim").transform.SetParent(Obj("InApp").transform);
+		foreach (string panel in new[] { "InApp", "BubblePannel", "CarAssembleProcess", "Loading" })
+			Obj(panel).SetActive(false);
+		tasks.CarFrame = ObjRow("CarFrame", 6);
+		foreach (GameObject frame in tasks.CarFrame)
+		{
+			frame.transform.SetParent(Obj("CarAssembleProcess").transform);
+			frame.SetActive(false);
+		}
+
+		Transform tyres = Obj("CarFrame3").transform;
+		CarFrame_TyreChange tyreChange = Add<CarFrame_TyreChange>("CarFrame_TyreChange");
+		tyreChange.transform.SetParent(tyres);
+		Add<ClickSound>("Click_Sound");
+		tyreChange.Frame_Transform = ObjRow("Frame_Transform", 8);
+		foreach (GameObject part in tyreChange.Frame_Transform)
+		{
+			part.AddComponent<DragTransform>();
+			part.transform.SetParent(tyres);
+		}
+		foreach (string panel in new[] { "Menu_Pannel", "BG_Particle" })
+			Obj(panel).SetActive(false);
+		Add<CarFrame_Wheel1>("WheelTransform1").Wheel = ObjRow("WheelTransform1_Wheel", 6);
+		Add<CarFrame_Wheel2>("WheelTransform2").Wheel = ObjRow("WheelTransform2_Wheel", 6);
+		Add<CarFrame_Wheel3>("WheelTransform3").Wheel = ObjRow("WheelTransform3_Wheel", 6);
+		Add<CarFrame_Wheel4>("WheelTransform4").Wheel = ObjRow("WheelTransform4_Wheel", 6);
+		string[] slots = { "Wheel", "Wheel2", "Wheel3", "Wheel4" };
+		for (int s = 0; s < 4; s++)
+		{
+			GameObject slot = Obj("WheelTransform" + (s + 1));
+			slot.transform.SetParent(tyres);
+			for (int w = 0; w < 6; w++)
+				Obj(slot.name + "_Wheel" + w).transform.SetParent(slot.transform);
+			slot.SetActive(false);
+			Obj(slots[s] + "PannelAnim").transform.SetParent(Obj(slots[s] + "Pannel").transform);
+			Obj(slots[s] + "Pannel").SetActive(false);
+		}
+	}
+}

@@ -2363,8 +2363,8 @@ public class Select_Level : MonoBehaviour
     }
 
     /// <summary>
-    /// Car wash picked. The Stars, GlowDirect and BlackPannel arrays use slot 3, but CarArrows2
-    /// uses index 4 and C_L5 is written. The later steps use Tasks[4] and GameMusic[4].
+    /// Car wash picked. The Stars, GlowDirect and BlackPannel arrays use slot 3 and C_L4 is
+    /// written, but CarArrows2 uses index 4. The later steps use Tasks[4] and GameMusic[4].
     /// </summary>
     public void CarWash_Shop()
     {
@@ -2413,8 +2413,8 @@ public class Select_Level : MonoBehaviour
         PlayerPrefs.SetInt("C_L1", 0);
         PlayerPrefs.SetInt("C_L2", 0);
         PlayerPrefs.SetInt("C_L3", 0);
-        PlayerPrefs.SetInt("C_L4", 0);
-        PlayerPrefs.SetInt("C_L5", 1);
+        PlayerPrefs.SetInt("C_L4", 1);
+        PlayerPrefs.SetInt("C_L5", 0);
         PlayerPrefs.SetInt("C_L6", 0);
         PlayerPrefs.SetInt("C_L7", 0);
 
@@ -2509,8 +2509,8 @@ public class Select_Level : MonoBehaviour
     }
 
     /// <summary>
-    /// Denting picked. The Stars, GlowDirect and BlackPannel arrays use slot 4, while CarArrows2
-    /// uses index 3 and C_L4 is written. The later steps use Tasks[3] and GameMusic[3].
+    /// Denting picked. The Stars, GlowDirect and BlackPannel arrays use slot 4 and C_L5 is
+    /// written, while CarArrows2 uses index 3. The later steps use Tasks[3] and GameMusic[3].
     /// </summary>
     public void CarDenting_Shop()
     {
@@ -2559,8 +2559,8 @@ public class Select_Level : MonoBehaviour
         PlayerPrefs.SetInt("C_L1", 0);
         PlayerPrefs.SetInt("C_L2", 0);
         PlayerPrefs.SetInt("C_L3", 0);
-        PlayerPrefs.SetInt("C_L4", 1);
-        PlayerPrefs.SetInt("C_L5", 0);
+        PlayerPrefs.SetInt("C_L4", 0);
+        PlayerPrefs.SetInt("C_L5", 1);
         PlayerPrefs.SetInt("C_L6", 0);
         PlayerPrefs.SetInt("C_L7", 0);
 
@@ -2654,7 +2654,7 @@ public class Select_Level : MonoBehaviour
     }
 
     /// <summary>
-    /// Paint picked, slot 5. GlowDirect[0] is also left on alongside GlowDirect[5].
+    /// Paint picked, slot 5.
     /// </summary>
     public void CarPaint_Shop()
     {
@@ -2692,7 +2692,7 @@ public class Select_Level : MonoBehaviour
             Stars[6].SetActive(false);
         }
 
-        GlowDirect[0].SetActive(true);
+        GlowDirect[0].SetActive(false);
         GlowDirect[1].SetActive(false);
         GlowDirect[2].SetActive(false);
         GlowDirect[3].SetActive(false);
@@ -2796,7 +2796,7 @@ public class Select_Level : MonoBehaviour
     }
 
     /// <summary>
-    /// Fuel picked, slot 6. GlowDirect[0] is also left on alongside GlowDirect[6].
+    /// Fuel picked, slot 6.
     /// </summary>
     public void CarFuel_Shop()
     {
@@ -2834,7 +2834,7 @@ public class Select_Level : MonoBehaviour
             Stars[6].SetActive(true);
         }
 
-        GlowDirect[0].SetActive(true);
+        GlowDirect[0].SetActive(false);
         GlowDirect[1].SetActive(false);
         GlowDirect[2].SetActive(false);
         GlowDirect[3].SetActive(false);

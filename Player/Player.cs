@@ -58,13 +58,21 @@ public static class Player
 		return Host.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Host.Objects.FirstOrDefault(o => o.name == name);
 	}
 
-	/// <summary>A UI button: calls the public method of the script on the object, then runs a frame.</summary>
+	/// <summary>A UI button: calls the public method of the script on the object, or invokes its
+	/// event of that name (`press X onClick`: the listeners of X's Button), then runs a frame.</summary>
 	static void Press(string name, string method, string[] args)
 	{
 		GameObject go = Find(name);
 		if (go == null || !go.activeInHierarchy) { Host.Print("no active " + name); return; }
 		foreach (Component c in Host.ComponentsOf(go).ToArray())
 		{
+			if (c.GetType().GetField(method)?.GetValue(c) is UnityEngine.Events.UnityEvent click && args.Length == 0)
+			{
+				try { click.Invoke(); }
+				catch (Exception x) { Host.Print("exception " + method + ": " + x.GetType().Name + ": " + x.Message); }
+				Host.Frame();
+				return;
+			}
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
 			if (!(c is MonoBehaviour) || m == null || m.GetParameters().Length != args.Length) continue;
 			object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();

@@ -7,6 +7,13 @@ using UnityEngine;
 public class BackgroundMusic : MonoBehaviour {
 	float target = 1f;
 
+	void Awake ()
+	{
+		// The music plays on across scene loads, so a screen that fades it out can fade it back
+		// in when it goes away.
+		DontDestroyOnLoad (gameObject);
+	}
+
 	public void FadeOut ()
 	{
 		target = 0f;

@@ -21,12 +21,12 @@ public class IntegrationDailyRewards : MonoBehaviour {
         print(reward.unit);
         print(reward.reward);
 
-        // Adds to the saved total, e.g. 100 stored plus reward 25 saves 125.
-        int totalAmount = PlayerPrefs.GetInt("MY_REWARD_KEY", 0);
+        // Adds to the diamond balance that the shops spend, e.g. 100 stored plus reward 25 saves 125.
+        int totalAmount = PlayerPrefs.GetInt("Diamond", 0);
 
         totalAmount += reward.reward;
 
-        PlayerPrefs.SetInt("MY_REWARD_KEY", totalAmount);
+        PlayerPrefs.SetInt("Diamond", totalAmount);
 
         PlayerPrefs.Save();
 

@@ -48,6 +48,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			quitting = false;
 			Social.reported.Clear();
+			foreach (GameObject go in objects) go.kept = false;
 			LoadNow(firstScene);
 		}
 
@@ -55,21 +56,31 @@ namespace UnityEngine
 
 		internal static void RequestScene(string name) { nextScene = name; }
 
+		/// <summary>Kept by DontDestroyOnLoad: the object or the root it hangs under.</summary>
+		static bool Kept(GameObject go)
+		{
+			Transform t = go.transform;
+			while (t.parent != null) t = t.parent;
+			return t.gameObject.kept;
+		}
+
 		static void LoadNow(string name)
 		{
-			foreach (GameObject go in objects.ToArray())
+			List<GameObject> gone = objects.Where(go => !Kept(go)).ToList();
+			foreach (GameObject go in gone)
 				foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToArray())
 				{
 					if (m.awake && m.enabled && go.activeInHierarchy) m.Send("OnDisable");
 					if (m.awake) m.Send("OnDestroy");
 				}
-			foreach (GameObject go in objects)
+			foreach (GameObject go in gone)
 			{
 				go.destroyed = true;
 				foreach (Component c in go.components) c.destroyed = true;
 			}
-			objects.Clear();
-			invokes.Clear();
+			objects.RemoveAll(go => go.destroyed);
+			invokes.RemoveAll(p => p.target.destroyed);
+			int first = objects.Count;
 			touching.Clear();
 			mouseTarget = null;
 			nextScene = null;
@@ -78,7 +89,7 @@ namespace UnityEngine
 			try { SceneBuilder(name); }
 			finally { building = false; }
 			Print("scene " + name);
-			foreach (GameObject go in objects.ToArray())
+			foreach (GameObject go in objects.Skip(first).ToArray())
 				if (go.activeInHierarchy)
 					foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToArray()) m.Wake();
 		}

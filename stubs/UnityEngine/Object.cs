@@ -32,6 +32,13 @@ namespace UnityEngine
 			return copy as T;
 		}
 
+		/// <summary>The target's object, with its children, outlives the next scene loads.</summary>
+		public static void DontDestroyOnLoad(Object target)
+		{
+			GameObject go = target as GameObject ?? ((Component)target).gameObject;
+			go.kept = true;
+		}
+
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject go in Host.objects.ToArray())
@@ -53,6 +60,7 @@ namespace UnityEngine
 		public bool activeSelf = true;
 		/// <summary>Made by the Player as a blank placeholder: it carries any engine component asked of it.</summary>
 		public bool placeholder;
+		internal bool kept;
 
 		public GameObject(string name)
 		{

@@ -19,8 +19,8 @@ public class ElectricalPoint1_2 : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D col)
 	{
-		// This works like ElectricalPoint1, but for the "G1" tag. Both clear the same
-		// Drag_TransformElectricWires.dragging flag.
+		// This works like ElectricalPoint1, but for the "G1" tag, and stops its own wire,
+		// Drag_TransformElectricWires_2.
 		if (col.gameObject.tag == "G1")
 		{
 			Spark2.SetActive (false);
@@ -31,7 +31,7 @@ public class ElectricalPoint1_2 : MonoBehaviour {
 			GetComponent<CapsuleCollider2D>().enabled = false;
 			GreenTransform.SetActive(false);
 			GreenTransform2.SetActive(false);
-			Drag_TransformElectricWires.dragging = false;
+			Drag_TransformElectricWires_2.dragging = false;
 
 			Spark.SetActive (true);
 			Hand1.SetActive (false);

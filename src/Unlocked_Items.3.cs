@@ -686,7 +686,7 @@ public partial class Unlocked_Items : MonoBehaviour {
             PlayerPrefs.SetInt("Bulb5", 1);
             PlayerPrefs.SetInt("Bulb6", 0);
             BulbPannelAnim.GetComponent<Animation>().Play("PannelDown");
-            Invoke("WheelClosePannel", 1.5f);
+            Invoke("BulbClosePannel", 1.5f);
         }
         else
         {

@@ -150,7 +150,7 @@ namespace UnityEngine
 			}
 			if (released && mouseTarget != null)
 			{
-				SendAll(mouseTarget, "OnMouseUp");
+				if (mouseTarget.activeInHierarchy) SendAll(mouseTarget, "OnMouseUp");
 				mouseTarget = null;
 			}
 			pressed = released = false;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows exactly one of six chassis-repair towel objects, chosen from saved flags
+/// Shows exactly one of six denting-station towel objects, chosen from saved flags
 /// S_Towel1..S_Towel6; the Towel array needs six entries. Unlocked_Items.9 and .10 raise TowelCheck
 /// when the choice changes.
 /// </summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows exactly one of six chassis-repair welder objects, chosen from saved flags
+/// Shows exactly one of six denting-station welder objects, chosen from saved flags
 /// S_Weld1..S_Weld6; the Weld array needs six entries. Unlocked_Items.9 raises WeldCheck when the
 /// choice changes.
 /// </summary>

@@ -1,0 +1,125 @@
+// The chassis repair station (Car_3Tasks, task view Tasks2). The rust spray starts in the tool tray
+// (7.391, -3.74), the home every tool of the station returns to; each spot sits where its step leaves
+// the tool, so spray spots 1, 2, 3 are at the spray's homes 1, 2, 3 (and the wrench's and weld's
+// likewise), and the last spot of each tool is beside them. The last spray opens Wrench_Pannel
+// with the wrench, the last wrench Weld_Pannel with the weld, the last weld shows the rust tool
+// (Rust_Ragmar); the hammer and the brush show when bought. The tool shop is Unlocked_Items; the
+// chosen tool of each kind shows among <Kind>Tool1..6 (tool 1 at first). WeldTransform2 is the
+// denting station's weld (DentingStation.cs).
+using UnityEngine;
+using UnityEngine.UI;
+
+static partial class SceneTable
+{
+	static partial void ChassisStation()
+	{
+		Transform view = Obj("Tasks2").transform;
+		GameObject Put(string name, float x, float y, Transform parent, params System.Type[] components)
+		{
+			GameObject go = Place(name, x, y, 1, 1, components);
+			go.transform.SetParent(parent);
+			return go;
+		}
+		GameObject Panel(string name)
+		{
+			GameObject go = Obj(name);
+			go.transform.SetParent(view);
+			go.SetActive(false);
+			return go;
+		}
+		GameObject[] Spots(params GameObject[] spots)
+		{
+			for (int i = 1; i < spots.Length; i++) spots[i].GetComponent<BoxCollider2D>().enabled = false;
+			return spots;
+		}
+		GameObject[] Shown(string name)
+		{
+			GameObject[] items = new GameObject[6];
+			for (int i = 0; i < 6; i++)
+			{
+				items[i] = Obj(name + (i + 1));
+				items[i].transform.SetParent(view);
+				if (i > 0) items[i].SetActive(false);
+			}
+			return items;
+		}
+
+		// The spots first: a press on a tool resting over a spot picks the tool, placed after them.
+		GameObject[] spray = Spots(
+			Put("Rust_RemoverSpray", -1.030029f, 1.109985f, view, typeof(Rust_RemoverSpray)),
+			Put("Rust_RemoverSpray2", 6f, 1.109985f, view, typeof(Rust_RemoverSpray2)),
+			Put("Rust_RemoverSpray3", -0.5f, -1.820007f, view, typeof(Rust_RemoverSpray3)),
+			Put("Rust_RemoverSpray_4", 3f, -0.6f, view, typeof(Rust_RemoverSpray_4)));
+		GameObject[] wrench = Spots(
+			Put("Wrench", -0.5759888f, 1.040009f, view, typeof(Wrench)),
+			Put("Wrench2", 6.41803f, 1.070007f, view, typeof(Wrench2)),
+			Put("Wrench3", -0.5999756f, -2.440002f, view, typeof(Wrench3)),
+			Put("Wrench_Final", 3f, -2.440002f, view, typeof(Wrench_Final)));
+		GameObject[] weld = Spots(
+			Put("Weld", 1.25f, -0.1000061f, view, typeof(Weld)),
+			Put("Weld2", 6.690002f, -0.5400085f, view, typeof(Weld2)),
+			Put("Weld_Final", 4f, 0.6f, view, typeof(Weld_Final)));
+
+		SprayTransform sprayTool = Put("SprayTransform", 7.391f, -3.74f, view, typeof(SprayTransform)).GetComponent<SprayTransform>();
+		sprayTool.tag = "Spray1";
+		sprayTool.Object = sprayTool.transform;
+		sprayTool.ObjectAnim = sprayTool.gameObject;
+		WrenchTransform wrenchTool = Put("WrenchTransform", 7.391f, -3.74f, Panel("Wrench_Pannel").transform, typeof(WrenchTransform)).GetComponent<WrenchTransform>();
+		wrenchTool.tag = "Wrench";
+		wrenchTool.Object = wrenchTool.transform;
+		wrenchTool.ObjectAnim = wrenchTool.gameObject;
+		WeldTransform weldTool = Put("WeldTransform", 7.391f, -3.74f, Panel("Weld_Pannel").transform, typeof(WeldTransform)).GetComponent<WeldTransform>();
+		weldTool.tag = "Weld";
+		weldTool.Object = weldTool.transform;
+		weldTool.ObjectAnim = weldTool.gameObject;
+		RustTransform rustTool = Put("Rust_Ragmar", 7.391f, -3.74f, view, typeof(RustTransform)).GetComponent<RustTransform>();
+		rustTool.Object = rustTool.transform;
+		rustTool.ObjectAnim = rustTool.gameObject;
+		rustTool.gameObject.SetActive(false);
+		HammerTransform hammerTool = Put("HammerTransform", 7.391f, -3.74f, view, typeof(HammerTransform)).GetComponent<HammerTransform>();
+		hammerTool.Object = hammerTool.transform;
+		hammerTool.ObjectAnim = hammerTool.gameObject;
+		hammerTool.gameObject.SetActive(false);
+		BrushTransform brushTool = Put("BrushTransform", 7.391f, -3.74f, view, typeof(BrushTransform)).GetComponent<BrushTransform>();
+		brushTool.Object = brushTool.transform;
+		brushTool.ObjectAnim = brushTool.gameObject;
+		brushTool.gameObject.SetActive(false);
+
+		// Each spot hands the tool on to the next spot (its collider) and sends the tool home there.
+		Rust_RemoverSpray s1 = spray[0].GetComponent<Rust_RemoverSpray>();
+		s1.SprayTransform1 = sprayTool.gameObject; s1.ST = sprayTool.transform; s1.RustCollider = spray[1];
+		Rust_RemoverSpray2 s2 = spray[1].GetComponent<Rust_RemoverSpray2>();
+		s2.SprayTransform1 = sprayTool.gameObject; s2.ST = sprayTool.transform; s2.RustCollider = spray[2];
+		Rust_RemoverSpray3 s3 = spray[2].GetComponent<Rust_RemoverSpray3>();
+		s3.SprayTransform1 = sprayTool.gameObject; s3.ST = sprayTool.transform; s3.RustCollider = spray[3];
+		spray[3].GetComponent<Rust_RemoverSpray_4>().SprayTransform1 = sprayTool.gameObject;
+		Wrench w1 = wrench[0].GetComponent<Wrench>();
+		w1.WrenchTransform1 = wrenchTool.gameObject; w1.WT = wrenchTool.transform; w1.WrenchCollider = wrench[1];
+		Wrench2 w2 = wrench[1].GetComponent<Wrench2>();
+		w2.WrenchTransform1 = wrenchTool.gameObject; w2.WT = wrenchTool.transform; w2.WrenchCollider = wrench[2];
+		Wrench3 w3 = wrench[2].GetComponent<Wrench3>();
+		w3.WrenchTransform1 = wrenchTool.gameObject; w3.WT = wrenchTool.transform; w3.WrenchCollider = wrench[3];
+		Weld d1 = weld[0].GetComponent<Weld>();
+		d1.WeldTransform1 = weldTool.gameObject; d1.WT = weldTool.transform; d1.WeldCollider = weld[1];
+		Weld2 d2 = weld[1].GetComponent<Weld2>();
+		d2.WeldTransform1 = weldTool.gameObject; d2.WT = weldTool.transform; d2.WeldCollider = weld[2];
+
+		// The shop: sprays 2..6 are used up after 2..6 purchases and their lock (Spray_Unlocked) shows again.
+		Add<Unlocked_Items>("Unlocked_Items");
+		Add<ClickSound>("Click_Sound");
+		RustRemoverSprayCounter counter = Add<RustRemoverSprayCounter>("Tasks2");
+		counter.Counter = new Text[5];
+		counter.Locks = new GameObject[5];
+		for (int i = 0; i < 5; i++)
+		{
+			counter.Counter[i] = Add<Text>("Spray_Counter" + i);
+			counter.Counter[i].transform.SetParent(view);
+			counter.Locks[i] = Obj("Spray_Unlocked" + i);
+		}
+		Add<SprayPlayerPref>("Tasks2").Spray = Shown("SprayTool");
+		Add<WrenchPlayerPref>("Tasks2").Wrench = Shown("WrenchTool");
+		Add<WeldingPlayerpref>("Tasks2").Weld = Shown("WeldTool");
+		Add<HammerPlayerpref>("Tasks2").Hammer = Shown("HammerTool");
+		Add<BrushPlayerpref>("Tasks2").Brush = Shown("BrushTool");
+	}
+}

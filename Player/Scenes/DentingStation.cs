@@ -1,0 +1,62 @@
+// The denting station (Car_5Tasks, task view Tasks3: Select_Level's slot 3 is denting). The brush
+// (BrushTransform2, tag "Brush2") starts in the tool tray (7.391, -3.74); spots S_Brush and S_Brush2
+// sit at the brush's homes 1 and 2, S_Brush_F beside them. The last brush spot opens S_Weld_Pannel
+// with the weld (WeldTransform2, which returns to the tray). The tool shop is Unlocked_Items; the
+// chosen tool of each kind shows among S_<Kind>Tool1..6 (tool 1 at first).
+using UnityEngine;
+
+static partial class SceneTable
+{
+	static partial void DentingStation()
+	{
+		Transform view = Obj("Tasks3").transform;
+		GameObject Put(string name, float x, float y, Transform parent, params System.Type[] components)
+		{
+			GameObject go = Place(name, x, y, 1, 1, components);
+			go.transform.SetParent(parent);
+			return go;
+		}
+		GameObject[] Shown(string name)
+		{
+			GameObject[] items = new GameObject[6];
+			for (int i = 0; i < 6; i++)
+			{
+				items[i] = Obj(name + (i + 1));
+				items[i].transform.SetParent(view);
+				if (i > 0) items[i].SetActive(false);
+			}
+			return items;
+		}
+
+		// The spots first: a press on the brush resting over a spot picks the brush, placed after them.
+		S_Brush b1 = Put("S_Brush", 0.5100098f, -1.044006f, view, typeof(S_Brush)).GetComponent<S_Brush>();
+		S_Brush2 b2 = Put("S_Brush2", 2.715027f, -1.424011f, view, typeof(S_Brush2)).GetComponent<S_Brush2>();
+		S_Brush_F bf = Put("S_Brush_F", 5f, -1.2f, view, typeof(S_Brush_F)).GetComponent<S_Brush_F>();
+		b2.GetComponent<BoxCollider2D>().enabled = false;
+		bf.GetComponent<BoxCollider2D>().enabled = false;
+
+		BrushTransform2 brush = Put("CD_BrushTransform", 7.391f, -3.74f, view, typeof(BrushTransform2)).GetComponent<BrushTransform2>();
+		brush.tag = "Brush2";
+		brush.Object = brush.transform;
+		brush.ObjectAnim = brush.gameObject;
+		GameObject weldPanel = Obj("S_Weld_Pannel");
+		weldPanel.transform.SetParent(view);
+		weldPanel.SetActive(false);
+		WeldTransform2 weld = Put("CD_WeldTransform", 7.391f, -3.74f, weldPanel.transform, typeof(WeldTransform2)).GetComponent<WeldTransform2>();
+		weld.Object = weld.transform;
+		weld.ObjectAnim = weld.gameObject;
+
+		// Each spot hands the brush on to the next spot (its collider) and sends the brush home there.
+		b1.BrushTransform = brush.gameObject; b1.BT = brush.transform; b1.BrushCollider = b2.gameObject;
+		b2.BrushTransform = brush.gameObject; b2.BT = brush.transform; b2.BrushCollider = bf.gameObject;
+		bf.Brush_Transform = brush.gameObject;
+		bf.Weld_Pannel = weldPanel;
+
+		Add<Unlocked_Items>("Unlocked_Items");
+		Add<ClickSound>("Click_Sound");
+		Add<S_HammerPlayerPrefs>("Tasks3").Hammer = Shown("S_HammerTool");
+		Add<S_BrushPlayerPrefs>("Tasks3").Brush = Shown("S_BrushTool");
+		Add<S_WeldPlayerPrefs>("Tasks3").Weld = Shown("S_WeldTool");
+		Add<S_TowerPlayerPrefs>("Tasks3").Towel = Shown("S_TowelTool");
+	}
+}

@@ -39,7 +39,7 @@ public static class Player
 	{
 		switch (w[0])
 		{
-			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); Host.Frame(); break;
+			case "load": UnityEngine.SceneManagement.SceneManager.LoadScene(w[1]); Host.Frame(); Host.Frame(); break;
 			case "press": Press(w[1], w[2], w.Skip(3).ToArray()); break;
 			case "down": Host.MouseDown(F(w[1]), F(w[2])); Host.Frame(); break;
 			case "move": Host.MouseMove(F(w[1]), F(w[2])); Host.Frame(); break;
@@ -59,29 +59,36 @@ public static class Player
 	}
 
 	/// <summary>A UI button: calls the public method of the script on the object, or invokes its
-	/// event of that name (`press X onClick`: the listeners of X's Button), then runs a frame.</summary>
+	/// event of that name (`press X onClick`: the listeners of X's Button), in a frame of its own
+	/// after the frame's Start calls, as the engine's UI takes a click.</summary>
 	static void Press(string name, string method, string[] args)
 	{
 		GameObject go = Find(name);
 		if (go == null || !go.activeInHierarchy) { Host.Print("no active " + name); return; }
+		Action click = null;
 		foreach (Component c in Host.ComponentsOf(go).ToArray())
 		{
-			if (c.GetType().GetField(method)?.GetValue(c) is UnityEngine.Events.UnityEvent click && args.Length == 0)
+			if (c.GetType().GetField(method)?.GetValue(c) is UnityEngine.Events.UnityEvent listeners && args.Length == 0)
 			{
-				try { click.Invoke(); }
-				catch (Exception x) { Host.Print("exception " + method + ": " + x.GetType().Name + ": " + x.Message); }
-				Host.Frame();
-				return;
+				click = listeners.Invoke;
+				break;
 			}
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
 			if (!(c is MonoBehaviour) || m == null || m.GetParameters().Length != args.Length) continue;
 			object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
-			try { m.Invoke(c, values); }
-			catch (TargetInvocationException e) { Host.Print("exception " + method + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message); }
-			Host.Frame();
-			return;
+			click = () => m.Invoke(c, values);
+			break;
 		}
-		Host.Print("no method " + method + " on " + name);
+		if (click == null) { Host.Print("no method " + method + " on " + name); return; }
+		Host.Frame(() =>
+		{
+			try { click(); }
+			catch (Exception e)
+			{
+				Exception x = e is TargetInvocationException t ? t.InnerException : e;
+				Host.Print("exception " + method + ": " + x.GetType().Name + ": " + x.Message);
+			}
+		});
 	}
 
 	static void Show()

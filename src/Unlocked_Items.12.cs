@@ -213,6 +213,8 @@ public partial class Unlocked_Items : MonoBehaviour
             PlayerPrefs.SetInt("Glass5", 0);
             PlayerPrefs.SetInt("Glass6", 0);
 
+            Fueling_Glass_PPF.Glass_Check = true;
+
             PlayerPrefs.SetInt("F_Glass1", 0);
             PlayerPrefs.SetInt("F_Glass2", 1);
             PlayerPrefs.SetInt("F_Glass3", 0);
@@ -267,6 +269,8 @@ public partial class Unlocked_Items : MonoBehaviour
             PlayerPrefs.SetInt("Glass4", 0);
             PlayerPrefs.SetInt("Glass5", 0);
             PlayerPrefs.SetInt("Glass6", 0);
+
+            Fueling_Glass_PPF.Glass_Check = true;
 
             PlayerPrefs.SetInt("F_Glass1", 0);
             PlayerPrefs.SetInt("F_Glass2", 0);
@@ -324,6 +328,8 @@ public partial class Unlocked_Items : MonoBehaviour
             PlayerPrefs.SetInt("Glass6", 0);
 
 
+            Fueling_Glass_PPF.Glass_Check = true;
+
             PlayerPrefs.SetInt("F_Glass1", 0);
             PlayerPrefs.SetInt("F_Glass2", 0);
             PlayerPrefs.SetInt("F_Glass3", 0);
@@ -377,6 +383,8 @@ public partial class Unlocked_Items : MonoBehaviour
             // Selects slot 5 and clears the other five.
             PlayerPrefs.SetInt("Glass5", 1);
             PlayerPrefs.SetInt("Glass6", 0);
+
+            Fueling_Glass_PPF.Glass_Check = true;
 
             PlayerPrefs.SetInt("F_Glass1", 0);
             PlayerPrefs.SetInt("F_Glass2", 0);
@@ -432,6 +440,8 @@ public partial class Unlocked_Items : MonoBehaviour
             PlayerPrefs.SetInt("Glass5", 0);
             // Selects slot 6 and clears the other five.
             PlayerPrefs.SetInt("Glass6", 1);
+
+            Fueling_Glass_PPF.Glass_Check = true;
 
             PlayerPrefs.SetInt("F_Glass1", 0);
             PlayerPrefs.SetInt("F_Glass2", 0);

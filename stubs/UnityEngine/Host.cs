@@ -136,12 +136,11 @@ namespace UnityEngine
 				if (m.awake && !m.destroyed) m.Send(message, args);
 		}
 
-		/// <summary>One frame of 1/30 s: Start, triggers, mouse, Update, due Invokes, then a requested scene.</summary>
-		public static void Frame()
+		/// <summary>One frame of 1/30 s: Start, triggers, mouse, the UI's input, Update, due Invokes, then a requested scene.</summary>
+		public static void Frame(Action input = null)
 		{
 			Time.deltaTime = FrameTime * Time.timeScale;
-			foreach (MonoBehaviour m in Scripts())
-				if (!m.started && Live(m)) { m.started = true; m.Send("Start"); }
+			StartAll();
 			Triggers();
 			if (pressed)
 			{
@@ -154,6 +153,11 @@ namespace UnityEngine
 				mouseTarget = null;
 			}
 			pressed = released = false;
+			if (input != null)
+			{
+				input();
+				StartAll();
+			}
 			foreach (MonoBehaviour m in Scripts())
 				if (m.started && Live(m)) m.Send("Update");
 			Time.time += Time.deltaTime;
@@ -167,6 +171,12 @@ namespace UnityEngine
 			}
 			Input.down.Clear();
 			if (nextScene != null) LoadNow(nextScene);
+		}
+
+		static void StartAll()
+		{
+			foreach (MonoBehaviour m in Scripts())
+				if (!m.started && Live(m)) { m.started = true; m.Send("Start"); }
 		}
 
 		static IEnumerable<Collider2D> Colliders()

@@ -86,9 +86,9 @@ public class FuelStationTests
 		using (Play play = WithDiamonds(1000))
 		{
 			play.Run("load LevelSelection", "press Select_Level CarPaint_Shop", "wait 49.5", "press Unlocked_Items Paint3", "press Unlocked_Items Rims2",
-				"press Unlocked_Items Stickers4", "press Unlocked_Items Glass1", "press Unlocked_Items Spoilers6", "wait 2.5",
+				"press Unlocked_Items Stickers4", "press Unlocked_Items Glass3", "press Unlocked_Items Spoilers6", "wait 2.5",
 				"press Select_Level Car_Paint_OK", "press Select_Level CarFuel_Shop", "wait 19.1", "show");
-			foreach (string item in new[] { "Fuel_Paint2", "Fuel_Rims1", "Fuel_Stickers3", "Fuel_Glass0", "Fuel_Spoiler5" })
+			foreach (string item in new[] { "Fuel_Paint2", "Fuel_Rims1", "Fuel_Stickers3", "Fuel_Glass2", "Fuel_Spoiler5" })
 				Assert.Contains("\n" + item + "\n", play.Printed(12));
 			Assert.DoesNotContain("\nFuel_Paint0\n", play.Printed(12));
 		}

@@ -18,7 +18,7 @@ public class LevelSelectionTests
 		{
 			Saved(play, "ChassisRepair_B_Locked", 1, "L3", 1);
 			play.Run("load LevelSelection", "wait 2.1", "get ChassisRepair_L", "get Electrician_L", "get P_Level3", "get Glow2", "get Stars2", "show");
-			Assert.Contains("anim LevelSelectionPannel CR", play.Printed(1));
+			Assert.Contains("anim LevelSelectionPannel CR", play.Printed(0) + play.Printed(1));
 			Assert.Contains("inactive", play.Printed(2));
 			Assert.Contains(" active", play.Printed(3));
 			Assert.Contains("text=150", play.Printed(4));

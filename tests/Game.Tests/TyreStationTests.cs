@@ -88,7 +88,7 @@ public class TyreStationTests
 	{
 		using (Play play = WithDiamonds(300))
 		{
-			string[] c = Open.Concat(Inflate).Concat(new[] { "press JackDownButton Play", "get Stars", "get CharactersEnd", "get DisplayPannel" }).ToArray();
+			string[] c = Open.Concat(Inflate).Concat(new[] { "press JackDownButton Play", "wait 0.1", "get Stars", "get CharactersEnd", "get DisplayPannel" }).ToArray();
 			play.Run(c);
 			Assert.Contains("Stars active", After(play, c, "get Stars"));
 			Assert.Contains("CharactersEnd active", After(play, c, "get CharactersEnd"));

@@ -74,6 +74,36 @@ static partial class SceneTable
 		return go;
 	}
 
+	/// <summary>An object placed as above, under PARENT.</summary>
+	public static GameObject Place(string name, float x, float y, float w, float h, Transform parent, params Type[] components)
+	{
+		GameObject go = Place(name, x, y, w, h, components);
+		go.transform.SetParent(parent);
+		return go;
+	}
+
+	/// <summary>The scene's object of that name, under PARENT, shown or hidden.</summary>
+	public static GameObject Under(string name, Transform parent, bool active)
+	{
+		GameObject go = Obj(name);
+		go.transform.SetParent(parent);
+		go.SetActive(active);
+		return go;
+	}
+
+	/// <summary>The objects NAME+first.. (count of them) in order, under PARENT if given, all hidden but the first SHOWN: an array field apart from the wired NAME0..NAME11.</summary>
+	public static GameObject[] Row(string name, int first, int count, Transform parent = null, int shown = int.MaxValue)
+	{
+		GameObject[] items = new GameObject[count];
+		for (int i = 0; i < count; i++)
+		{
+			items[i] = Obj(name + (first + i));
+			if (parent != null) items[i].transform.SetParent(parent);
+			if (i >= shown) items[i].SetActive(false);
+		}
+		return items;
+	}
+
 	static void Wire()
 	{
 		foreach (GameObject go in Host.Objects.ToArray())

@@ -15,29 +15,20 @@ static partial class SceneTable
 		Obj("ClosePannelAnim").transform.SetParent(Obj("InApp").transform);
 		foreach (string panel in new[] { "InApp", "BubblePannel", "CarAssembleProcess", "Loading" })
 			Obj(panel).SetActive(false);
-		tasks.CarFrame = ObjRow("CarFrame", 6);
-		foreach (GameObject frame in tasks.CarFrame)
-		{
-			frame.transform.SetParent(Obj("CarAssembleProcess").transform);
-			frame.SetActive(false);
-		}
+		tasks.CarFrame = Row("CarFrame", 0, 6, Obj("CarAssembleProcess").transform, 0);
 
 		Transform tyres = Obj("CarFrame3").transform;
 		CarFrame_TyreChange tyreChange = Add<CarFrame_TyreChange>("CarFrame_TyreChange");
 		tyreChange.transform.SetParent(tyres);
 		Add<ClickSound>("Click_Sound");
-		tyreChange.Frame_Transform = ObjRow("Frame_Transform", 8);
-		foreach (GameObject part in tyreChange.Frame_Transform)
-		{
-			part.AddComponent<DragTransform>();
-			part.transform.SetParent(tyres);
-		}
+		tyreChange.Frame_Transform = Row("Frame_Transform", 0, 8, tyres);
+		foreach (GameObject part in tyreChange.Frame_Transform) part.AddComponent<DragTransform>();
 		foreach (string panel in new[] { "Menu_Pannel", "BG_Particle" })
 			Obj(panel).SetActive(false);
-		Add<CarFrame_Wheel1>("WheelTransform1").Wheel = ObjRow("WheelTransform1_Wheel", 6);
-		Add<CarFrame_Wheel2>("WheelTransform2").Wheel = ObjRow("WheelTransform2_Wheel", 6);
-		Add<CarFrame_Wheel3>("WheelTransform3").Wheel = ObjRow("WheelTransform3_Wheel", 6);
-		Add<CarFrame_Wheel4>("WheelTransform4").Wheel = ObjRow("WheelTransform4_Wheel", 6);
+		Add<CarFrame_Wheel1>("WheelTransform1").Wheel = Row("WheelTransform1_Wheel", 0, 6);
+		Add<CarFrame_Wheel2>("WheelTransform2").Wheel = Row("WheelTransform2_Wheel", 0, 6);
+		Add<CarFrame_Wheel3>("WheelTransform3").Wheel = Row("WheelTransform3_Wheel", 0, 6);
+		Add<CarFrame_Wheel4>("WheelTransform4").Wheel = Row("WheelTransform4_Wheel", 0, 6);
 		string[] slots = { "Wheel", "Wheel2", "Wheel3", "Wheel4" };
 		for (int s = 0; s < 4; s++)
 		{

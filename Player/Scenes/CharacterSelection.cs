@@ -14,7 +14,7 @@ static partial class SceneTable
 		shop.Character2 = 200;
 		shop.Character3 = 400;
 		shop.Character4 = 600;
-		shop.P_Character_MechanicsAnim = ObjRow("P_Character_Mechanics_Pannel", 3);
+		shop.P_Character_MechanicsAnim = Row("P_Character_Mechanics_Pannel", 0, 3, null, 0);
 		Add<LeaderboardManager>("LeaderboardManager");
 		foreach (string panel in new[] { "Loading", "Not_Enough_Cash", "NotEnoughCredit", "Color_Anim" })
 			Obj(panel).SetActive(false);
@@ -26,25 +26,15 @@ static partial class SceneTable
 				Obj("G" + i).SetActive(false);
 				Obj("T" + i).SetActive(false);
 			}
-			if (i < 3)
-			{
-				Obj("P_Character_Mechanics_Pannel" + i).SetActive(false);
-				Obj("Select_Characters_UnLocked" + i).SetActive(false);
-			}
+			if (i < 3) Obj("Select_Characters_UnLocked" + i).SetActive(false);
 			// An outfit screen: its own R, N, T and C (Select_Character has a T of its own).
 			Select_Character_LR picker = Add<Select_Character_LR>("Select_Character_Next" + i);
 			picker.Select_C_Off = Obj("Select_Character_Next" + i);
 			picker.Select_C_Env = Obj("Select_Character_Next_Pannel" + i);
-			picker.R = ObjRow("Outfits" + i + "_R", 3);
-			picker.N = ObjRow("Outfits" + i + "_N", 3);
-			picker.T = ObjRow("Outfits" + i + "_T", 3);
-			picker.C = ObjRow("Outfits" + i + "_C", 3);
-			for (int k = 1; k < 3; k++)
-			{
-				picker.N[k].SetActive(false);
-				picker.T[k].SetActive(false);
-				picker.C[k].SetActive(false);
-			}
+			picker.R = Row("Outfits" + i + "_R", 0, 3);
+			picker.N = Row("Outfits" + i + "_N", 0, 3, null, 1);
+			picker.T = Row("Outfits" + i + "_T", 0, 3, null, 1);
+			picker.C = Row("Outfits" + i + "_C", 0, 3, null, 1);
 			picker.Select_C_Off.SetActive(false);
 			picker.Select_C_Env.SetActive(false);
 		}
@@ -52,21 +42,8 @@ static partial class SceneTable
 		PlayerPrefs_Characters1 outfits = Add<PlayerPrefs_Characters1>("Select_Character_Next0");
 		outfits.Character1_OutFit2 = 50;
 		outfits.Character1_OutFit3 = 100;
-		outfits.P_Character_Mechanics = outfits.P_Character_MechanicsAnim = ObjRow("P_Character_Mechanics", 2);
-		outfits.Select_Characters_Lock = ObjRow("Outfits0_Lock", 2);
-		outfits.Select_Characters_UnLocked = ObjRow("Outfits0_UnLocked", 2);
-		for (int k = 0; k < 2; k++)
-		{
-			outfits.P_Character_Mechanics[k].SetActive(false);
-			outfits.Select_Characters_UnLocked[k].SetActive(false);
-		}
-	}
-
-	/// <summary>The objects NAME0 to NAME(count-1), made if missing: an array field that must not share the wired NAME0..NAME11.</summary>
-	static GameObject[] ObjRow(string name, int count)
-	{
-		GameObject[] items = new GameObject[count];
-		for (int i = 0; i < count; i++) items[i] = Obj(name + i);
-		return items;
+		outfits.P_Character_Mechanics = outfits.P_Character_MechanicsAnim = Row("P_Character_Mechanics", 0, 2, null, 0);
+		outfits.Select_Characters_Lock = Row("Outfits0_Lock", 0, 2);
+		outfits.Select_Characters_UnLocked = Row("Outfits0_UnLocked", 0, 2, null, 0);
 	}
 }

@@ -14,73 +14,49 @@ static partial class SceneTable
 	static partial void ChassisStation()
 	{
 		Transform view = Obj("Tasks2").transform;
-		GameObject Put(string name, float x, float y, Transform parent, params System.Type[] components)
-		{
-			GameObject go = Place(name, x, y, 1, 1, components);
-			go.transform.SetParent(parent);
-			return go;
-		}
-		GameObject Panel(string name)
-		{
-			GameObject go = Obj(name);
-			go.transform.SetParent(view);
-			go.SetActive(false);
-			return go;
-		}
 		GameObject[] Spots(params GameObject[] spots)
 		{
 			for (int i = 1; i < spots.Length; i++) spots[i].GetComponent<BoxCollider2D>().enabled = false;
 			return spots;
 		}
-		GameObject[] Shown(string name)
-		{
-			GameObject[] items = new GameObject[6];
-			for (int i = 0; i < 6; i++)
-			{
-				items[i] = Obj(name + (i + 1));
-				items[i].transform.SetParent(view);
-				if (i > 0) items[i].SetActive(false);
-			}
-			return items;
-		}
 
 		// The spots first: a press on a tool resting over a spot picks the tool, placed after them.
 		GameObject[] spray = Spots(
-			Put("Rust_RemoverSpray", -1.030029f, 1.109985f, view, typeof(Rust_RemoverSpray)),
-			Put("Rust_RemoverSpray2", 6f, 1.109985f, view, typeof(Rust_RemoverSpray2)),
-			Put("Rust_RemoverSpray3", -0.5f, -1.820007f, view, typeof(Rust_RemoverSpray3)),
-			Put("Rust_RemoverSpray_4", 3f, -0.6f, view, typeof(Rust_RemoverSpray_4)));
+			Place("Rust_RemoverSpray", -1.030029f, 1.109985f, 1, 1, view, typeof(Rust_RemoverSpray)),
+			Place("Rust_RemoverSpray2", 6f, 1.109985f, 1, 1, view, typeof(Rust_RemoverSpray2)),
+			Place("Rust_RemoverSpray3", -0.5f, -1.820007f, 1, 1, view, typeof(Rust_RemoverSpray3)),
+			Place("Rust_RemoverSpray_4", 3f, -0.6f, 1, 1, view, typeof(Rust_RemoverSpray_4)));
 		GameObject[] wrench = Spots(
-			Put("Wrench", -0.5759888f, 1.040009f, view, typeof(Wrench)),
-			Put("Wrench2", 6.41803f, 1.070007f, view, typeof(Wrench2)),
-			Put("Wrench3", -0.5999756f, -2.440002f, view, typeof(Wrench3)),
-			Put("Wrench_Final", 3f, -2.440002f, view, typeof(Wrench_Final)));
+			Place("Wrench", -0.5759888f, 1.040009f, 1, 1, view, typeof(Wrench)),
+			Place("Wrench2", 6.41803f, 1.070007f, 1, 1, view, typeof(Wrench2)),
+			Place("Wrench3", -0.5999756f, -2.440002f, 1, 1, view, typeof(Wrench3)),
+			Place("Wrench_Final", 3f, -2.440002f, 1, 1, view, typeof(Wrench_Final)));
 		GameObject[] weld = Spots(
-			Put("Weld", 1.25f, -0.1000061f, view, typeof(Weld)),
-			Put("Weld2", 6.690002f, -0.5400085f, view, typeof(Weld2)),
-			Put("Weld_Final", 4f, 0.6f, view, typeof(Weld_Final)));
+			Place("Weld", 1.25f, -0.1000061f, 1, 1, view, typeof(Weld)),
+			Place("Weld2", 6.690002f, -0.5400085f, 1, 1, view, typeof(Weld2)),
+			Place("Weld_Final", 4f, 0.6f, 1, 1, view, typeof(Weld_Final)));
 
-		SprayTransform sprayTool = Put("SprayTransform", 7.391f, -3.74f, view, typeof(SprayTransform)).GetComponent<SprayTransform>();
+		SprayTransform sprayTool = Place("SprayTransform", 7.391f, -3.74f, 1, 1, view, typeof(SprayTransform)).GetComponent<SprayTransform>();
 		sprayTool.tag = "Spray1";
 		sprayTool.Object = sprayTool.transform;
 		sprayTool.ObjectAnim = sprayTool.gameObject;
-		WrenchTransform wrenchTool = Put("WrenchTransform", 7.391f, -3.74f, Panel("Wrench_Pannel").transform, typeof(WrenchTransform)).GetComponent<WrenchTransform>();
+		WrenchTransform wrenchTool = Place("WrenchTransform", 7.391f, -3.74f, 1, 1, Under("Wrench_Pannel", view, false).transform, typeof(WrenchTransform)).GetComponent<WrenchTransform>();
 		wrenchTool.tag = "Wrench";
 		wrenchTool.Object = wrenchTool.transform;
 		wrenchTool.ObjectAnim = wrenchTool.gameObject;
-		WeldTransform weldTool = Put("WeldTransform", 7.391f, -3.74f, Panel("Weld_Pannel").transform, typeof(WeldTransform)).GetComponent<WeldTransform>();
+		WeldTransform weldTool = Place("WeldTransform", 7.391f, -3.74f, 1, 1, Under("Weld_Pannel", view, false).transform, typeof(WeldTransform)).GetComponent<WeldTransform>();
 		weldTool.tag = "Weld";
 		weldTool.Object = weldTool.transform;
 		weldTool.ObjectAnim = weldTool.gameObject;
-		RustTransform rustTool = Put("Rust_Ragmar", 7.391f, -3.74f, view, typeof(RustTransform)).GetComponent<RustTransform>();
+		RustTransform rustTool = Place("Rust_Ragmar", 7.391f, -3.74f, 1, 1, view, typeof(RustTransform)).GetComponent<RustTransform>();
 		rustTool.Object = rustTool.transform;
 		rustTool.ObjectAnim = rustTool.gameObject;
 		rustTool.gameObject.SetActive(false);
-		HammerTransform hammerTool = Put("HammerTransform", 7.391f, -3.74f, view, typeof(HammerTransform)).GetComponent<HammerTransform>();
+		HammerTransform hammerTool = Place("HammerTransform", 7.391f, -3.74f, 1, 1, view, typeof(HammerTransform)).GetComponent<HammerTransform>();
 		hammerTool.Object = hammerTool.transform;
 		hammerTool.ObjectAnim = hammerTool.gameObject;
 		hammerTool.gameObject.SetActive(false);
-		BrushTransform brushTool = Put("BrushTransform", 7.391f, -3.74f, view, typeof(BrushTransform)).GetComponent<BrushTransform>();
+		BrushTransform brushTool = Place("BrushTransform", 7.391f, -3.74f, 1, 1, view, typeof(BrushTransform)).GetComponent<BrushTransform>();
 		brushTool.Object = brushTool.transform;
 		brushTool.ObjectAnim = brushTool.gameObject;
 		brushTool.gameObject.SetActive(false);
@@ -116,10 +92,10 @@ static partial class SceneTable
 			counter.Counter[i].transform.SetParent(view);
 			counter.Locks[i] = Obj("Spray_Unlocked" + i);
 		}
-		Add<SprayPlayerPref>("Tasks2").Spray = Shown("SprayTool");
-		Add<WrenchPlayerPref>("Tasks2").Wrench = Shown("WrenchTool");
-		Add<WeldingPlayerpref>("Tasks2").Weld = Shown("WeldTool");
-		Add<HammerPlayerpref>("Tasks2").Hammer = Shown("HammerTool");
-		Add<BrushPlayerpref>("Tasks2").Brush = Shown("BrushTool");
+		Add<SprayPlayerPref>("Tasks2").Spray = Row("SprayTool", 1, 6, view, 1);
+		Add<WrenchPlayerPref>("Tasks2").Wrench = Row("WrenchTool", 1, 6, view, 1);
+		Add<WeldingPlayerpref>("Tasks2").Weld = Row("WeldTool", 1, 6, view, 1);
+		Add<HammerPlayerpref>("Tasks2").Hammer = Row("HammerTool", 1, 6, view, 1);
+		Add<BrushPlayerpref>("Tasks2").Brush = Row("BrushTool", 1, 6, view, 1);
 	}
 }

@@ -10,39 +10,20 @@ static partial class SceneTable
 	static partial void DentingStation()
 	{
 		Transform view = Obj("Tasks3").transform;
-		GameObject Put(string name, float x, float y, Transform parent, params System.Type[] components)
-		{
-			GameObject go = Place(name, x, y, 1, 1, components);
-			go.transform.SetParent(parent);
-			return go;
-		}
-		GameObject[] Shown(string name)
-		{
-			GameObject[] items = new GameObject[6];
-			for (int i = 0; i < 6; i++)
-			{
-				items[i] = Obj(name + (i + 1));
-				items[i].transform.SetParent(view);
-				if (i > 0) items[i].SetActive(false);
-			}
-			return items;
-		}
 
 		// The spots first: a press on the brush resting over a spot picks the brush, placed after them.
-		S_Brush b1 = Put("S_Brush", 0.5100098f, -1.044006f, view, typeof(S_Brush)).GetComponent<S_Brush>();
-		S_Brush2 b2 = Put("S_Brush2", 2.715027f, -1.424011f, view, typeof(S_Brush2)).GetComponent<S_Brush2>();
-		S_Brush_F bf = Put("S_Brush_F", 5f, -1.2f, view, typeof(S_Brush_F)).GetComponent<S_Brush_F>();
+		S_Brush b1 = Place("S_Brush", 0.5100098f, -1.044006f, 1, 1, view, typeof(S_Brush)).GetComponent<S_Brush>();
+		S_Brush2 b2 = Place("S_Brush2", 2.715027f, -1.424011f, 1, 1, view, typeof(S_Brush2)).GetComponent<S_Brush2>();
+		S_Brush_F bf = Place("S_Brush_F", 5f, -1.2f, 1, 1, view, typeof(S_Brush_F)).GetComponent<S_Brush_F>();
 		b2.GetComponent<BoxCollider2D>().enabled = false;
 		bf.GetComponent<BoxCollider2D>().enabled = false;
 
-		BrushTransform2 brush = Put("CD_BrushTransform", 7.391f, -3.74f, view, typeof(BrushTransform2)).GetComponent<BrushTransform2>();
+		BrushTransform2 brush = Place("CD_BrushTransform", 7.391f, -3.74f, 1, 1, view, typeof(BrushTransform2)).GetComponent<BrushTransform2>();
 		brush.tag = "Brush2";
 		brush.Object = brush.transform;
 		brush.ObjectAnim = brush.gameObject;
-		GameObject weldPanel = Obj("S_Weld_Pannel");
-		weldPanel.transform.SetParent(view);
-		weldPanel.SetActive(false);
-		WeldTransform2 weld = Put("CD_WeldTransform", 7.391f, -3.74f, weldPanel.transform, typeof(WeldTransform2)).GetComponent<WeldTransform2>();
+		GameObject weldPanel = Under("S_Weld_Pannel", view, false);
+		WeldTransform2 weld = Place("CD_WeldTransform", 7.391f, -3.74f, 1, 1, weldPanel.transform, typeof(WeldTransform2)).GetComponent<WeldTransform2>();
 		weld.Object = weld.transform;
 		weld.ObjectAnim = weld.gameObject;
 
@@ -54,9 +35,9 @@ static partial class SceneTable
 
 		Add<Unlocked_Items>("Unlocked_Items");
 		Add<ClickSound>("Click_Sound");
-		Add<S_HammerPlayerPrefs>("Tasks3").Hammer = Shown("S_HammerTool");
-		Add<S_BrushPlayerPrefs>("Tasks3").Brush = Shown("S_BrushTool");
-		Add<S_WeldPlayerPrefs>("Tasks3").Weld = Shown("S_WeldTool");
-		Add<S_TowerPlayerPrefs>("Tasks3").Towel = Shown("S_TowelTool");
+		Add<S_HammerPlayerPrefs>("Tasks3").Hammer = Row("S_HammerTool", 1, 6, view, 1);
+		Add<S_BrushPlayerPrefs>("Tasks3").Brush = Row("S_BrushTool", 1, 6, view, 1);
+		Add<S_WeldPlayerPrefs>("Tasks3").Weld = Row("S_WeldTool", 1, 6, view, 1);
+		Add<S_TowerPlayerPrefs>("Tasks3").Towel = Row("S_TowelTool", 1, 6, view, 1);
 	}
 }

@@ -43,9 +43,8 @@ static partial class SceneTable
 		end2.WireValue = 3;
 
 		// The scanner at its home spot, shown by the first set's end step.
-		GameObject scanner = Place("ScannerTransform", 7.391f, -3.74f, 1, 1, typeof(ElectricalScrewTransform));
+		GameObject scanner = Place("ScannerTransform", 7.391f, -3.74f, 1, 1, view, typeof(ElectricalScrewTransform));
 		scanner.GetComponent<ElectricalScrewTransform>().Object = scanner.transform;
-		scanner.transform.SetParent(view);
 
 		// The manual screwdriver, shown by the shop (Screw_2 on a small screw, B_Screw again on a
 		// bulb of the second set). Its slots are local to Screw_2, set 1.5 left so that its home
@@ -53,11 +52,10 @@ static partial class SceneTable
 		Transform tools = Obj("Screw_2").transform;
 		tools.position = new Vector3(-1.5f, 0, 0);
 		tools.SetParent(view);
-		GameObject driver = Place("Screw_Transform", 5.891f, -3.74f, 0.6f, 0.6f, typeof(ScrewTransform), typeof(MannualScrewPlayerPref));
+		GameObject driver = Place("Screw_Transform", 5.891f, -3.74f, 0.6f, 0.6f, tools, typeof(ScrewTransform), typeof(MannualScrewPlayerPref));
 		driver.tag = "Mannual_Screw";
 		driver.GetComponent<ScrewTransform>().Object = driver.transform;
-		driver.GetComponent<MannualScrewPlayerPref>().Screw = ChoiceOfSix("Mannual_Screw");
-		driver.transform.SetParent(tools);
+		driver.GetComponent<MannualScrewPlayerPref>().Screw = Row("Mannual_Screw", 1, 6);
 		shop.B_Screw = driver;
 
 		// The spots, at the screwdriver's slots 4, 5 and 6 (world) and the unscrew spot.
@@ -71,8 +69,8 @@ static partial class SceneTable
 			Obj(name).transform.SetParent(view);
 
 		// The chosen bulbs of the two bulb sets.
-		Add<Bulb_PlayerPref1>("Tasks1").Bulb = ChoiceOfSix("Bulb1_");
-		Add<Bulb_PlayerPref2>("Tasks1").Bulb = ChoiceOfSix("Bulb2_");
+		Add<Bulb_PlayerPref1>("Tasks1").Bulb = Row("Bulb1_", 1, 6);
+		Add<Bulb_PlayerPref2>("Tasks1").Bulb = Row("Bulb2_", 1, 6);
 
 		foreach (string name in new[] { "ScannerCollider2", "ScannerTransform", "SccrewPannel", "Screw_2", "Stars", "CharacterEnd" })
 			Obj(name).SetActive(false);
@@ -81,17 +79,14 @@ static partial class SceneTable
 	/// <summary>A wire end at its home (-5, y) in its set, tagged for its point.</summary>
 	static T ElectricWire<T>(string name, string tag, float y, Transform set) where T : Component
 	{
-		GameObject wire = Place(name, -5, y, 0.3f, 0.3f, typeof(T));
+		GameObject wire = Place(name, -5, y, 0.3f, 0.3f, set, typeof(T));
 		wire.tag = tag;
-		wire.transform.SetParent(set);
 		return wire.GetComponent<T>();
 	}
 
 	/// <summary>A wire point with its capsule trigger, in its set.</summary>
 	static T ElectricalPointAt<T>(string name, float x, float y, Transform set) where T : Component
 	{
-		GameObject point = Place(name, x, y, 0.3f, 0.3f, typeof(CapsuleCollider2D), typeof(T));
-		point.transform.SetParent(set);
-		return point.GetComponent<T>();
+		return Place(name, x, y, 0.3f, 0.3f, set, typeof(CapsuleCollider2D), typeof(T)).GetComponent<T>();
 	}
 }

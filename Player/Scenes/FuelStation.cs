@@ -8,19 +8,6 @@ static partial class SceneTable
 	static partial void FuelStation()
 	{
 		Transform view = Obj("Tasks6").transform;
-		GameObject Under(string name, Transform parent, bool active)
-		{
-			GameObject go = Obj(name);
-			go.transform.SetParent(parent);
-			go.SetActive(active);
-			return go;
-		}
-		GameObject[] Six(string prefix, Transform parent)
-		{
-			GameObject[] items = new GameObject[6];
-			for (int i = 0; i < 6; i++) items[i] = Under(prefix + i, parent, false);
-			return items;
-		}
 
 		Add<Unlocked_Items>("Unlocked_Items");
 		Obj("NotEnoughCredit").SetActive(false);
@@ -30,11 +17,11 @@ static partial class SceneTable
 		// and its horn (CarHorn turns the AudioSource on).
 		GameObject car = Obj("Fuel_Shop_Car");
 		car.SetActive(false);
-		Add<FuelRimsPlayerPrefs>("Fuel_Shop_Car").Rims = Six("Fuel_Rims", car.transform);
-		Add<Fueling_Paint_PPF>("Fuel_Shop_Car").Paint = Six("Fuel_Paint", car.transform);
-		Add<Fueling_Stickers_PPF>("Fuel_Shop_Car").Stickers = Six("Fuel_Stickers", car.transform);
-		Add<Fueling_Spoiler_PPF>("Fuel_Shop_Car").Spoiler = Six("Fuel_Spoiler", car.transform);
-		Add<Fueling_Glass_PPF>("Fuel_Shop_Car").Glass = Six("Fuel_Glass", car.transform);
+		Add<FuelRimsPlayerPrefs>("Fuel_Shop_Car").Rims = Row("Fuel_Rims", 0, 6, car.transform, 0);
+		Add<Fueling_Paint_PPF>("Fuel_Shop_Car").Paint = Row("Fuel_Paint", 0, 6, car.transform, 0);
+		Add<Fueling_Stickers_PPF>("Fuel_Shop_Car").Stickers = Row("Fuel_Stickers", 0, 6, car.transform, 0);
+		Add<Fueling_Spoiler_PPF>("Fuel_Shop_Car").Spoiler = Row("Fuel_Spoiler", 0, 6, car.transform, 0);
+		Add<Fueling_Glass_PPF>("Fuel_Shop_Car").Glass = Row("Fuel_Glass", 0, 6, car.transform, 0);
 		Add<CarHorn>("Fuel_Shop_Car").Horn_Start = 1;
 		Add<AudioSource>("Fuel_Shop_Car").enabled = false;
 
@@ -48,8 +35,8 @@ static partial class SceneTable
 		// The shops' panels are open with the view; a bought bottle or filler shows its tool.
 		Under("BottlePannel", view, true);
 		Under("FuelFillerPannel", view, true);
-		Add<Bottle_PlayerPrefs>("BottleTransform").Bottle = Six("Bottle", Under("BottleTransform", view, false).transform);
-		Add<FuelFillPlayerPrefsLibrary.FuelFillerPlayerPrefs>("FuelFillerTransform").FuelFiller = Six("FuelFiller", Under("FuelFillerTransform", view, false).transform);
+		Add<Bottle_PlayerPrefs>("BottleTransform").Bottle = Row("Bottle", 0, 6, Under("BottleTransform", view, false).transform, 0);
+		Add<FuelFillPlayerPrefsLibrary.FuelFillerPlayerPrefs>("FuelFillerTransform").FuelFiller = Row("FuelFiller", 0, 6, Under("FuelFillerTransform", view, false).transform, 0);
 
 		// Fuelling: the meter runs while the filler is out, then the end screen shows.
 		MeterTimer meter = Add<MeterTimer>("FuelFillerTransform");

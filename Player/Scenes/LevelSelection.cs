@@ -43,12 +43,11 @@ static partial class SceneTable
 		// (3 = denting, 4 = wash), and the listener is the Canvas one that a task's pause turns off.
 		RestartCode restart = Add<RestartCode>("Car1_Tasks");
 		restart.Code_Pannels = Enumerable.Repeat(tasks, 7).ToArray();
-		restart.Pannels = Enumerable.Range(0, 7).Select(i => Obj("Tasks" + i)).ToArray();
+		restart.Pannels = Row("Tasks", 0, 7);
 		restart.E_Pannels = cars.Select(name => Obj(name)).ToArray();
 		restart.Canvas_AudioListener = Obj("Canvas", typeof(AudioListener));
 
 		LevelSelectionRandomly random = Add<LevelSelectionRandomly>("LevelSelectionRandomly");
-		random.Levels = Enumerable.Range(0, 9).Select(i => Obj("Levels" + i)).ToArray();
-		foreach (GameObject level in random.Levels) level.SetActive(false);
+		random.Levels = Row("Levels", 0, 9, null, 0);
 	}
 }

@@ -10,19 +10,6 @@ static partial class SceneTable
 	static partial void PaintStation()
 	{
 		Transform view = Obj("Tasks5").transform;
-		GameObject Under(string name, Transform parent, bool active)
-		{
-			GameObject go = Obj(name);
-			go.transform.SetParent(parent);
-			go.SetActive(active);
-			return go;
-		}
-		GameObject[] Six(string prefix, Transform parent)
-		{
-			GameObject[] items = new GameObject[6];
-			for (int i = 0; i < 6; i++) items[i] = Under(prefix + i, parent, false);
-			return items;
-		}
 
 		Add<ClickSound>("Click_Sound");
 		// Car_Paint_OK reports the achievement before it ends the station.
@@ -45,9 +32,8 @@ static partial class SceneTable
 		}
 
 		// The gun (tag "Paint") at the spot DragTransform5 puts it back to; a bought colour shows it.
-		GameObject gun = Place("PaintTransform", 7.391f, -4.30f, 1, 1);
+		GameObject gun = Place("PaintTransform", 7.391f, -4.30f, 1, 1, view);
 		gun.tag = "Paint";
-		gun.transform.SetParent(view);
 		gun.SetActive(false);
 		DragTransform5 drag = Add<DragTransform5>("PaintTransform");
 		drag.Object = gun.transform;
@@ -56,13 +42,11 @@ static partial class SceneTable
 		// The three zones of the car, each with its own spray.
 		Transform Zone(string name, float x)
 		{
-			GameObject zone = Place(name, x, 0, 2, 2);
-			zone.transform.SetParent(view);
-			return zone.transform;
+			return Place(name, x, 0, 2, 2, view).transform;
 		}
-		Add<Paint_TriggerEnter>("Paint_Zone1").Spray = Six("Paint_Zone1_Spray", Zone("Paint_Zone1", -4));
-		Add<Paint_TriggerEnter2>("Paint_Zone2").Spray = Six("Paint_Zone2_Spray", Zone("Paint_Zone2", 0));
-		Add<Paint_TriggerEnter3>("Paint_Zone3").Spray = Six("Paint_Zone3_Spray", Zone("Paint_Zone3", 4));
+		Add<Paint_TriggerEnter>("Paint_Zone1").Spray = Row("Paint_Zone1_Spray", 0, 6, Zone("Paint_Zone1", -4), 0);
+		Add<Paint_TriggerEnter2>("Paint_Zone2").Spray = Row("Paint_Zone2_Spray", 0, 6, Zone("Paint_Zone2", 0), 0);
+		Add<Paint_TriggerEnter3>("Paint_Zone3").Spray = Row("Paint_Zone3_Spray", 0, 6, Zone("Paint_Zone3", 4), 0);
 
 		// The panels that open one after another: designs (after the spraying), rims, stickers,
 		// glass, spoilers, then the agree panel.
@@ -75,6 +59,6 @@ static partial class SceneTable
 		car.SetActive(false);
 		Under("Car_Paint_DesignLayers", car.transform, false);
 		foreach (string prefix in new[] { "Paint", "Paint_Design", "Rims", "Stickers", "Glass", "Spoiler" })
-			Six(prefix, car.transform);
+			Row(prefix, 0, 6, car.transform, 0);
 	}
 }

@@ -12,14 +12,14 @@ static partial class SceneTable
 		Obj("NotEnoughCredit").SetActive(false);
 
 		// The chosen screwdriver: one of six, shown once it is bought.
-		Add<ScrewPlayerPref>("Screw").Screw = ChoiceOfSix("Screwdriver");
+		Add<ScrewPlayerPref>("Screw").Screw = Row("Screwdriver", 1, 6);
 		Obj("Screw").SetActive(false);
 
 		// The inflator at its home spot (7.391, -3.74), shown once one is bought, and the chosen
 		// one of its six models.
 		GameObject inflator = Place("InflatorTransform", 7.391f, -3.74f, 1, 1, typeof(CarInflatorTransform), typeof(PlayerPrefsInflator));
 		inflator.GetComponent<CarInflatorTransform>().Object = inflator.transform;
-		inflator.GetComponent<PlayerPrefsInflator>().Inflator = ChoiceOfSix("InflatorModel");
+		inflator.GetComponent<PlayerPrefsInflator>().Inflator = Row("InflatorModel", 1, 6);
 		inflator.SetActive(false);
 		Place("Inflator_LeftTyre", -4, -2, 2, 2, typeof(CarTyreTimerL));
 		Place("Inflator_RightTyre", 3, -2, 2, 2, typeof(CarTyreTimerR));
@@ -32,14 +32,6 @@ static partial class SceneTable
 			Obj(name).transform.SetParent(view);
 		foreach (string name in new[] { "JackDownButton", "DisplayPannel", "Stars", "CharactersEnd" })
 			Obj(name).SetActive(false);
-	}
-
-	/// <summary>Objects PREFIX1..PREFIX6, for a script that shows the chosen one of six.</summary>
-	static GameObject[] ChoiceOfSix(string prefix)
-	{
-		GameObject[] items = new GameObject[6];
-		for (int i = 0; i < 6; i++) items[i] = Obj(prefix + (i + 1));
-		return items;
 	}
 }
 

@@ -22,19 +22,19 @@ static partial class SceneTable
 		// buttons or by the step before. Each counter's Locks are the shop's lock overlays.
 		FlushCounter flush = Add<FlushCounter>("FlushPannel");
 		flush.Counter = WashCounts("Flush", 2, "FlushPannel");
-		flush.Locks = WashLocks("Flush_Unlocked", 5, "FlushPannel");
+		flush.Locks = Row("Flush_Unlocked", 0, 5, flush.transform);
 		SpongeCounter sponge = Add<SpongeCounter>("SpongPannel");
 		sponge.Counter = WashCounts("Sponge", 1, "SpongPannel");
-		sponge.Locks = WashLocks("Sponge_Unlocked", 6, "SpongPannel");
+		sponge.Locks = Row("Sponge_Unlocked", 0, 6, sponge.transform);
 		SpongeBigCounter big = Add<SpongeBigCounter>("Big_SpongPannel");
 		big.Counter = WashCounts("SpongeBig", 1, "Big_SpongPannel");
-		big.Locks = WashLocks("SpongeBig_Unlocked", 6, "Big_SpongPannel");
+		big.Locks = Row("SpongeBig_Unlocked", 0, 6, big.transform);
 		DryerCounter dryer = Add<DryerCounter>("DryerPannel");
 		dryer.Counter = WashCounts("Dryer", 1, "DryerPannel");
-		dryer.Locks = WashLocks("Dryer_Unlocked", 6, "DryerPannel");
+		dryer.Locks = Row("Dryer_Unlocked", 0, 6, dryer.transform);
 		TowelCounter towel = Add<TowelCounter>("TowelPannel");
 		towel.Counter = WashCounts("Towel", 1, "TowelPannel");
-		towel.Locks = WashLocks("Towel_Unlocked", 6, "TowelPannel");
+		towel.Locks = Row("Towel_Unlocked", 0, 6, towel.transform);
 
 		// The car: its dryer layer is the dryer spot; the sponge spots' colliders are on only
 		// while the sponge is held.
@@ -59,8 +59,7 @@ static partial class SceneTable
 		Add<DragTransform4>("TowelTransform").Object = Obj("TowelTransform").transform;
 		// Named apart from the chassis towels (S_TowerPlayerPrefs.Towel) of the same scene.
 		Towel_PlayerPrefs towels = Add<Towel_PlayerPrefs>("TowelTransform");
-		towels.Towel = new GameObject[6];
-		for (int i = 0; i < 6; i++) towels.Towel[i] = Obj("WashTowel" + (i + 1));
+		towels.Towel = Row("WashTowel", 1, 6);
 		Add<Sponge_Big_PlayerPrefs>("Big_Sponge");
 
 		foreach (string off in new[] { "SpongPannel", "Big_SpongPannel", "DryerPannel", "TowelPannel", "FlushTransform", "SpongTransform", "DryerTransform", "TowelTransform", "Big_Sponge", "Big_Sponge_Hand", "Big_Sponge_Press", "CarWaterLayer", "SpongActive_Bubbles", "Big_Sponge_Sound", "Water_Shower_Pump", "Water_Shower_Press", "Water_Shower_Button", "Car_Water_Layer4", "DryerSound", "Dryer_Particle" })
@@ -81,17 +80,5 @@ static partial class SceneTable
 			texts[i].transform.SetParent(Obj(panel).transform);
 		}
 		return texts;
-	}
-
-	/// <summary>The shop's lock overlays NAME0.., on their panel.</summary>
-	static GameObject[] WashLocks(string name, int count, string panel)
-	{
-		GameObject[] locks = new GameObject[count];
-		for (int i = 0; i < count; i++)
-		{
-			locks[i] = Obj(name + i);
-			locks[i].transform.SetParent(Obj(panel).transform);
-		}
-		return locks;
 	}
 }

@@ -58,6 +58,9 @@ public static class Player
 		return Host.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Host.Objects.FirstOrDefault(o => o.name == name);
 	}
 
+	/// <summary>The store's purchase results and the phone's answer to a watched ad: the store or the phone calls them, never a button.</summary>
+	static readonly string[] NotButtons = { "MainMenu.U_Levels", "MainMenu.R_Ads", "DorbeDor.JiaJinBi" };
+
 	/// <summary>A UI button: calls the public method of the script on the object, or invokes its
 	/// event of that name (`press X onClick`: the listeners of X's Button), in a frame of its own
 	/// after the frame's Start calls, as the engine's UI takes a click.</summary>
@@ -74,6 +77,7 @@ public static class Player
 				break;
 			}
 			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance);
+			if (NotButtons.Contains(c.GetType().Name + "." + method)) { Host.Print(method + " on " + name + " is not a button"); return; }
 			if (!(c is MonoBehaviour) || m == null || m.GetParameters().Length != args.Length) continue;
 			object[] values = m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
 			click = () => m.Invoke(c, values);

@@ -1,11 +1,11 @@
-// The chassis repair station (Car_3Tasks, task view Tasks2). The rust spray starts in the tool tray
-// (7.391, -3.74), the home every tool of the station returns to; each spot sits where its step leaves
-// the tool, so spray spots 1, 2, 3 are at the spray's homes 1, 2, 3 (and the wrench's and weld's
-// likewise), and the last spot of each tool is beside them. The last spray opens Wrench_Pannel
-// with the wrench, the last wrench Weld_Pannel with the weld, the last weld shows the rust tool
-// (Rust_Ragmar); the hammer and the brush show when bought. The tool shop is Unlocked_Items; the
-// chosen tool of each kind shows among <Kind>Tool1..6 (tool 1 at first). WeldTransform2 is the
-// denting station's weld (DentingStation.cs).
+// The chassis repair station (Car_3Tasks, task view Tasks2). The tools start hidden: the shop shows
+// a tool in the tool tray (7.391, -3.74), the home every tool of the station returns to, when it
+// is bought or chosen. Each spot sits where its step leaves the tool, so spray spots 1, 2, 3 are at
+// the spray's homes 1, 2, 3 (and the wrench's and weld's likewise), and the last spot of each tool
+// is beside them. The last spray opens Wrench_Pannel (the wrench's), the last wrench Weld_Pannel,
+// the last weld shows the rust tool (Rust_Ragmar). The tool shop is Unlocked_Items; the chosen
+// tool of each kind shows among <Kind>Tool1..6 (tool 1 at first). WeldTransform2 is the denting
+// station's weld (DentingStation.cs).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -40,14 +40,17 @@ static partial class SceneTable
 		sprayTool.tag = "Spray1";
 		sprayTool.Object = sprayTool.transform;
 		sprayTool.ObjectAnim = sprayTool.gameObject;
+		sprayTool.gameObject.SetActive(false);
 		WrenchTransform wrenchTool = Place("WrenchTransform", 7.391f, -3.74f, 1, 1, Under("Wrench_Pannel", view, false).transform, typeof(WrenchTransform)).GetComponent<WrenchTransform>();
 		wrenchTool.tag = "Wrench";
 		wrenchTool.Object = wrenchTool.transform;
 		wrenchTool.ObjectAnim = wrenchTool.gameObject;
+		wrenchTool.gameObject.SetActive(false);
 		WeldTransform weldTool = Place("WeldTransform", 7.391f, -3.74f, 1, 1, Under("Weld_Pannel", view, false).transform, typeof(WeldTransform)).GetComponent<WeldTransform>();
 		weldTool.tag = "Weld";
 		weldTool.Object = weldTool.transform;
 		weldTool.ObjectAnim = weldTool.gameObject;
+		weldTool.gameObject.SetActive(false);
 		RustTransform rustTool = Place("Rust_Ragmar", 7.391f, -3.74f, 1, 1, view, typeof(RustTransform)).GetComponent<RustTransform>();
 		rustTool.Object = rustTool.transform;
 		rustTool.ObjectAnim = rustTool.gameObject;

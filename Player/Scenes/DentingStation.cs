@@ -1,8 +1,9 @@
 // The denting station (Car_5Tasks, task view Tasks3: Select_Level's slot 3 is denting). The brush
-// (BrushTransform2, tag "Brush2") starts in the tool tray (7.391, -3.74); spots S_Brush and S_Brush2
-// sit at the brush's homes 1 and 2, S_Brush_F beside them. The last brush spot opens S_Weld_Pannel
-// with the weld (WeldTransform2, which returns to the tray). The tool shop is Unlocked_Items; the
-// chosen tool of each kind shows among S_<Kind>Tool1..6 (tool 1 at first).
+// (BrushTransform2, tag "Brush2") shows in the tool tray (7.391, -3.74) when the shop sells it;
+// spots S_Brush and S_Brush2 sit at the brush's homes 1 and 2, S_Brush_F beside them. The last
+// brush spot opens S_Weld_Pannel with its weld (WeldTransform2, shown when sold, returns to the
+// tray). The tool shop is Unlocked_Items; the chosen tool of each kind shows among
+// S_<Kind>Tool1..6 (tool 1 at first).
 using UnityEngine;
 
 static partial class SceneTable
@@ -22,10 +23,12 @@ static partial class SceneTable
 		brush.tag = "Brush2";
 		brush.Object = brush.transform;
 		brush.ObjectAnim = brush.gameObject;
+		brush.gameObject.SetActive(false);
 		GameObject weldPanel = Under("S_Weld_Pannel", view, false);
 		WeldTransform2 weld = Place("CD_WeldTransform", 7.391f, -3.74f, 1, 1, weldPanel.transform, typeof(WeldTransform2)).GetComponent<WeldTransform2>();
 		weld.Object = weld.transform;
 		weld.ObjectAnim = weld.gameObject;
+		weld.gameObject.SetActive(false);
 
 		// Each spot hands the brush on to the next spot (its collider) and sends the brush home there.
 		b1.BrushTransform = brush.gameObject; b1.BT = brush.transform; b1.BrushCollider = b2.gameObject;

@@ -2,6 +2,7 @@
 // (Fuel_Shop_Car, which Select_Level shows with the view), the oil check, the bottle and filler
 // shops, the fuelling meter and its end screen, and the small timers of the view.
 using UnityEngine;
+using UnityEngine.UI;
 
 static partial class SceneTable
 {
@@ -25,10 +26,12 @@ static partial class SceneTable
 		Add<CarHorn>("Fuel_Shop_Car").Horn_Start = 1;
 		Add<AudioSource>("Fuel_Shop_Car").enabled = false;
 
-		// The oil check: OilTimer on the checker counts down, then the cap shows. The scene's
-		// press-and-hold is engine data that is not here, so it counts while the view is open.
+		// The oil check: a press on Press_Hold shows the checker, whose OilTimer counts down from
+		// its Start, then the cap shows.
 		Under("Press_Hold", view, true);
 		Add<OilTimer>("PressOilChecker").transform.SetParent(view);
+		Obj("PressOilChecker").SetActive(false);
+		Add<Button>("Press_Hold").onClick.AddListener(() => Obj("PressOilChecker").SetActive(true));
 		Under("PointCap", view, false);
 		Under("CapTransform", view, false);
 

@@ -1,7 +1,7 @@
 // What some scenes hold besides their own objects: the background music (made in "Logo", it plays
 // on across scene loads), the music button of the main menu's settings, the daily reward panel,
-// the not-enough-cash popup, the ads bridge, the low-coin warning and the screens that fade the
-// music out.
+// the not-enough-cash popup (the same popup wherever a purchase is refused), the ads bridge, the
+// low-coin warning and the screens that fade the music out.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -26,6 +26,13 @@ static partial class SceneTable
 			Add<NotEnoughCash>("NotEnoughCash").Not_Enough_Cash = Obj("NotEnoughCash");
 			Obj("In_App_Pannel").SetActive(false);
 			Add<DorbeDor>("DorbeDor");
+		}
+		if (name == "CharacterSelection")
+			Add<NotEnoughCash>("Not_Enough_Cash").Not_Enough_Cash = Obj("Not_Enough_Cash");
+		if (name == "CharacterSelection" || name == "LevelSelection")
+		{
+			Add<NotEnoughCash>("NotEnoughCredit").Not_Enough_Cash = Obj("NotEnoughCredit");
+			Obj("In_App_Pannel").SetActive(false);
 		}
 		if (name == "LevelSelection")
 		{

@@ -36,8 +36,8 @@ static partial class SceneTable
 }
 
 /// <summary>
-/// The jack-down button's clip, which is engine data: it brings the lifter down onto the jack
-/// (`press JackDownButton Play`).
+/// A plain stand-in of the engine's clip on the jack-down button: it brings the lifter down onto
+/// the jack (`press JackDownButton Play`).
 /// </summary>
 public class JackDownClip : MonoBehaviour
 {

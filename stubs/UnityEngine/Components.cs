@@ -36,10 +36,8 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		public void SetBool(string name, bool value)
 		{
-			bools[name] = value;
 			Host.Print("anim " + gameObject.name + " " + name + "=" + value);
 		}
 	}

@@ -47,7 +47,6 @@ namespace UnityEngine
 			Time.time = 0;
 			Time.timeScale = 1;
 			quitting = false;
-			Social.reported.Clear();
 			foreach (GameObject go in objects) go.kept = false;
 			LoadNow(firstScene);
 		}

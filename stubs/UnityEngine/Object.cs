@@ -23,6 +23,7 @@ namespace UnityEngine
 			GameObject copy = new GameObject(source.name + "(Clone)") { placeholder = source.placeholder };
 			foreach (Component c in source.components)
 			{
+				if (c is RectTransform r) { copy.Attach(new RectTransform { offsetMin = r.offsetMin, offsetMax = r.offsetMax }); continue; }
 				if (c is Transform) continue;
 				Component clone = (Component)c.MemberwiseClone();
 				clone.gameObject = copy;
@@ -118,7 +119,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		internal Component Clone() { return (Component)MemberwiseClone(); }
 	}
 
 	public class Transform : Component

@@ -15,7 +15,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 	}
 
-	public enum KeyCode { None, Escape, Space, Return }
+	public enum KeyCode { None, Escape }
 
 	public static class Input
 	{
@@ -26,7 +26,6 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width { get; internal set; } = 1136;
 		public static int height { get; internal set; } = 640;
 	}
 
@@ -79,15 +78,13 @@ namespace UnityEngine
 		public static void Quit() { Host.Print("quit"); Host.quitting = true; }
 	}
 
-	/// <summary>There is no sign-in service: a report is recorded, printed and called back as done.</summary>
+	/// <summary>There is no sign-in service: a report is printed and called back as not sent.</summary>
 	public static class Social
 	{
-		public static readonly List<string> reported = new List<string>();
 		public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
 		{
-			reported.Add(achievementID);
 			Host.Print("achievement " + achievementID + " " + progress.ToString(CultureInfo.InvariantCulture));
-			callback?.Invoke(true);
+			callback?.Invoke(false);
 		}
 	}
 

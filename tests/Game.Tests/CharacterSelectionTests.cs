@@ -73,12 +73,14 @@ public class CharacterSelectionTests
 	}
 
 	[Fact]
-	public void AShortBalanceShowsNotEnoughCreditInsteadOfTheConfirmPanel()
+	public void AShortBalanceShowsNotEnoughCreditInsteadOfTheConfirmPanelAndItsCloseHidesIt()
 	{
 		using (Play play = new Play())
 		{
-			play.Run("wait 6", "load CharacterSelection", "wait 0.1", "press Select_Character1 Lock3", "show");
+			play.Run("wait 6", "load CharacterSelection", "wait 0.1", "press Select_Character1 Lock3", "show", "press NotEnoughCredit Close", "wait 0.5", "get NotEnoughCredit", "wait 0.1", "get NotEnoughCredit");
 			Assert.Contains("\nNotEnoughCredit\n", play.Printed(4));
+			Assert.Contains("NotEnoughCredit active", play.Printed(7));
+			Assert.Contains("NotEnoughCredit inactive", play.Printed(9));
 			Assert.DoesNotContain("\nP_Character_Mechanics_Pannel1\n", play.Printed(4));
 			Assert.Equal(300, play.Pref("Diamond"));
 		}

@@ -7,6 +7,8 @@ public class ChassisStationTests
 {
 	/// <summary>The level selection, the chassis pick and its intro: the chassis task view is open.</summary>
 	static readonly string[] Open = { "load LevelSelection", "press Select_Level ChassisRepair_Shop", "wait 12" };
+	/// <summary>The three tools of the chain bought (45 + 55 + 80 diamonds): each shows in the tray.</summary>
+	static readonly string[] Buy = { "press Unlocked_Items Spray2", "press Unlocked_Items Wrench1", "press Unlocked_Items WeldingGun1" };
 	const string Tray = "7.391 -3.74";
 	static readonly string[] SpraySpots = { "-1.03 1.11", "6 1.11", "-0.5 -1.82", "3 -0.6" };
 	static readonly string[] WrenchSpots = { "-0.576 1.04", "6.418 1.07", "-0.6 -2.44", "3 -2.44" };
@@ -27,13 +29,15 @@ public class ChassisStationTests
 	{
 		using (Play play = new Play())
 		{
-			List<string> c = Open.Concat(Drag(Tray, "2 2")).ToList();
+			Saved(play, 180);
+			List<string> c = Open.Append("get SprayTransform").Concat(Buy).Concat(Drag(Tray, "2 2")).ToList();
 			int away = c.Count;
 			c.AddRange(new[] { "get SprayTransform" }.Concat(Drag(Tray, SpraySpots[0])).Concat(new[] { "get Rust_RemoverSpray", "get SprayTransform", "wait 2.1", "get SprayTransform", "get Rust_RemoverSpray2" }));
 			c.AddRange(Drag(SpraySpots[0], SpraySpots[1]).Append("wait 2.1").Concat(Drag(SpraySpots[1], SpraySpots[2])).Append("wait 2.1"));
 			int third = c.Count;
 			c.AddRange(new[] { "get SprayTransform", "get Wrench_Pannel" }.Concat(Drag(SpraySpots[2], SpraySpots[3])).Concat(new[] { "wait 2.1", "get SprayTransform", "get Wrench_Pannel", "get WrenchTransform" }));
 			play.Run(c.ToArray());
+			Assert.Contains("SprayTransform inactive", play.Printed(3));
 			Assert.Contains("anim SprayTransform IN", play.Printed(away - 1));
 			Assert.Contains("SprayTransform active at (7.39, -3.74, 0)", play.Printed(away));
 			Assert.Contains("BoxCollider2D disabled", play.Printed(away + 4));
@@ -54,7 +58,8 @@ public class ChassisStationTests
 	{
 		using (Play play = new Play())
 		{
-			string[] c = Open.Concat(Steps(SpraySpots)).Concat(Steps(WrenchSpots.Take(1).ToArray())).Append("get WrenchTransform")
+			Saved(play, 180);
+			string[] c = Open.Concat(Buy).Concat(Steps(SpraySpots)).Concat(Steps(WrenchSpots.Take(1).ToArray())).Append("get WrenchTransform")
 				.Concat(Drag(WrenchSpots[0], WrenchSpots[1])).Append("wait 2.1").Concat(Drag(WrenchSpots[1], WrenchSpots[2])).Append("wait 2.1")
 				.Append("get WrenchTransform").Concat(Drag(WrenchSpots[2], WrenchSpots[3])).Concat(new[] { "get Weld_Pannel", "wait 2.1", "get Weld_Pannel", "get WrenchTransform", "get WeldTransform" }).ToArray();
 			play.Run(c);
@@ -73,7 +78,8 @@ public class ChassisStationTests
 	{
 		using (Play play = new Play())
 		{
-			string[] c = Open.Concat(Steps(SpraySpots)).Concat(Steps(WrenchSpots)).Concat(Steps(WeldSpots.Take(2).ToArray())).Append("get WeldTransform")
+			Saved(play, 180);
+			string[] c = Open.Concat(Buy).Concat(Steps(SpraySpots)).Concat(Steps(WrenchSpots)).Concat(Steps(WeldSpots.Take(2).ToArray())).Append("get WeldTransform")
 				.Concat(Drag(WeldSpots[1], WeldSpots[2])).Concat(new[] { "wait 2.1", "get WeldTransform", "get Rust_Ragmar", "down " + Tray, "move 0 0", "get Rust_Ragmar", "up", "get Rust_Ragmar" }).ToArray();
 			play.Run(c);
 			int n = c.Length;

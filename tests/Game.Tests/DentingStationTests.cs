@@ -17,23 +17,25 @@ public class DentingStationTests
 	{
 		using (Play play = new Play())
 		{
-			string[] c = Open.Concat(Drag(Tray, "3 3")).Append("get CD_BrushTransform").Concat(Drag(Tray, "0.51 -1.044"))
+			Saved(play, 85 + 115);
+			string[] c = Open.Concat(new[] { "get CD_BrushTransform", "press Unlocked_Items Brush2_1", "press Unlocked_Items WeldingGun2_1" }).Concat(Drag(Tray, "3 3")).Append("get CD_BrushTransform").Concat(Drag(Tray, "0.51 -1.044"))
 				.Concat(new[] { "get S_Brush", "wait 2.5", "get CD_BrushTransform", "get S_Brush2" }).Concat(Drag("0.51 -1.044", "2.715 -1.424"))
 				.Concat(new[] { "wait 2.5", "get CD_BrushTransform" }).Concat(Drag("2.715 -1.424", "5 -1.2"))
 				.Concat(new[] { "get S_Weld_Pannel", "wait 2.5", "get S_Weld_Pannel", "get CD_BrushTransform" }).Concat(Drag(Tray, "1 1")).Append("get CD_WeldTransform").ToArray();
 			play.Run(c);
-			Assert.Contains("anim CD_BrushTransform IN", play.Printed(5));
-			Assert.Contains("CD_BrushTransform active at (7.39, -3.74, 0)", play.Printed(6));
-			Assert.Contains("BoxCollider2D disabled", play.Printed(10));
-			Assert.Contains("Animator enabled", play.Printed(10));
-			Assert.Contains("CD_BrushTransform active at (0.51, -1.04, 0)", play.Printed(12));
-			Assert.Contains("BoxCollider2D enabled", play.Printed(13));
-			Assert.Contains("CD_BrushTransform active at (2.72, -1.42, 0)", play.Printed(18));
-			Assert.Contains("S_Weld_Pannel inactive", play.Printed(22));
-			Assert.Contains("S_Weld_Pannel active", play.Printed(24));
-			Assert.Contains("CD_BrushTransform inactive", play.Printed(25));
-			Assert.Contains("anim CD_WeldTransform IN", play.Printed(28));
-			Assert.Contains("CD_WeldTransform active at (7.39, -3.74, 0)", play.Printed(29));
+			Assert.Contains("CD_BrushTransform inactive", play.Printed(3));
+			Assert.Contains("anim CD_BrushTransform IN", play.Printed(8));
+			Assert.Contains("CD_BrushTransform active at (7.39, -3.74, 0)", play.Printed(9));
+			Assert.Contains("BoxCollider2D disabled", play.Printed(13));
+			Assert.Contains("Animator enabled", play.Printed(13));
+			Assert.Contains("CD_BrushTransform active at (0.51, -1.04, 0)", play.Printed(15));
+			Assert.Contains("BoxCollider2D enabled", play.Printed(16));
+			Assert.Contains("CD_BrushTransform active at (2.72, -1.42, 0)", play.Printed(21));
+			Assert.Contains("S_Weld_Pannel inactive", play.Printed(25));
+			Assert.Contains("S_Weld_Pannel active", play.Printed(27));
+			Assert.Contains("CD_BrushTransform inactive", play.Printed(28));
+			Assert.Contains("anim CD_WeldTransform IN", play.Printed(31));
+			Assert.Contains("CD_WeldTransform active at (7.39, -3.74, 0)", play.Printed(32));
 		}
 	}
 

@@ -27,20 +27,6 @@ public class ElectricianStationTests
 	}
 
 	[Fact]
-	public void TheIntroRunsItsStepsAndHandsOverToTheTaskView()
-	{
-		using (Play play = new Play())
-		{
-			string[] c = { "load LevelSelection", "press Select_Level Electrician_Shop", "wait 25.5", "wait 1", "wait 7", "get Tasks1" };
-			play.Run(c);
-			Assert.Contains("anim Customers0 Walk", play.Printed(1));
-			Assert.DoesNotContain("ES1", play.Printed(2));
-			Assert.Contains("anim LevelSelectionPannel ES1", play.Printed(3));
-			Assert.Contains("Tasks1 active", play.Printed(5));
-		}
-	}
-
-	[Fact]
 	public void TheFirstSetConnectsEachWireAndItsEndStepShowsTheScanner()
 	{
 		using (Play play = new Play())

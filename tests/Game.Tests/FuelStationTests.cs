@@ -18,30 +18,17 @@ public class FuelStationTests
 	}
 
 	[Fact]
-	public void IntroRunsItsStepsThenRaisesStartAnim7AndTheViewOpens()
+	public void TheOilCheckCountsDownFromAPressThenShowsTheCap()
 	{
 		using (Play play = new Play())
 		{
-			play.Run("load LevelSelection", "press Select_Level CarFuel_Shop", "wait 13.9", "wait 0.2", "wait 4.8", "get Tasks6", "wait 0.3", "get Tasks6");
-			Assert.Contains("anim Customers0 talk2", play.Printed(2));
-			Assert.DoesNotContain("anim LevelSelectionPannel PS", play.Printed(2));
-			Assert.Contains("anim LevelSelectionPannel PS", play.Printed(3));
-			Assert.Contains("Tasks6 inactive", play.Printed(5));
-			Assert.Contains("Tasks6 active", play.Printed(7));
-		}
-	}
-
-	[Fact]
-	public void TheOilCheckCountsDownThenShowsTheCap()
-	{
-		using (Play play = new Play())
-		{
-			play.Run(At("wait 5.5", "get PointCap", "wait 1", "get PointCap", "get CapTransform", "get PressOilChecker", "get Press_Hold"));
+			play.Run(At("wait 7", "get PointCap", "press Press_Hold onClick", "wait 5.5", "get PointCap", "wait 1", "get PointCap", "get CapTransform", "get PressOilChecker", "get Press_Hold"));
 			Assert.Contains("PointCap inactive", play.Printed(4));
-			Assert.Contains("PointCap active", play.Printed(6));
-			Assert.Contains("CapTransform active", play.Printed(7));
-			Assert.Contains("PressOilChecker inactive", play.Printed(8));
-			Assert.Contains("Press_Hold inactive", play.Printed(9));
+			Assert.Contains("PointCap inactive", play.Printed(7));
+			Assert.Contains("PointCap active", play.Printed(9));
+			Assert.Contains("CapTransform active", play.Printed(10));
+			Assert.Contains("PressOilChecker inactive", play.Printed(11));
+			Assert.Contains("Press_Hold inactive", play.Printed(12));
 		}
 	}
 

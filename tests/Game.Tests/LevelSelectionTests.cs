@@ -80,11 +80,13 @@ public class LevelSelectionTests
 			play.Run("load LevelSelection", "wait 0.1", "press Select_Level FuelShop_locked", "press Select_Level FuelShop_Unlocked", "press Select_Level FuelShop_Purchased_Yes", "wait 0.7",
 				"get NotEnoughCredit", "get FuelShop_L", "get FuelShop_Pannel",
 				"press Select_Level Chassis_locked", "press Select_Level Chassis_Cross", "wait 0.7", "get Chassis_Pannel",
-				"press Select_Level PaintShop_locked", "press Select_Level PaintShop_Unlocked", "press Select_Level PaintShop_Purchased_No", "wait 0.7", "get C_PaintShop_Pannel", "get PaintShop_Pannel");
+				"press Select_Level PaintShop_locked", "press Select_Level PaintShop_Unlocked", "press Select_Level PaintShop_Purchased_No", "wait 0.7", "get C_PaintShop_Pannel", "get PaintShop_Pannel",
+				"press NotEnoughCredit Close", "wait 0.5", "get NotEnoughCredit", "wait 0.1", "get NotEnoughCredit");
 			Assert.Contains("event Not_Enough_Cash_Pannel", play.Printed(4));
 			Assert.Contains(" active", play.Printed(6));
 			Assert.Contains(" active", play.Printed(7));
-			foreach (int i in new[] { 8, 12, 17, 18 }) Assert.Contains("inactive", play.Printed(i));
+			foreach (int i in new[] { 8, 12, 17, 18, 23 }) Assert.Contains("inactive", play.Printed(i));
+			Assert.Contains("NotEnoughCredit active", play.Printed(21));
 			Assert.Equal(349, play.Pref("Diamond"));
 			Assert.Equal(0, play.Pref("FuelShop_B_Locked"));
 		}

@@ -17,7 +17,7 @@ public class MainMenuTests
 		using (Play play = new Play())
 		{
 			play.Run("load MainMenu", "wait 0.1", "press MainMenu Claim", "get BonusScript", "wait 0.5", "get HideButtons8", "wait 0.1", "get HideButtons8", "wait 0.4", "get BonusScript");
-			Assert.Contains("achievement YOUR_ACHIEVEMENT_ID_THE_MECHANIC_STARTS 100", play.Printed(2));
+			Assert.Contains("achievement YOUR_ACHIEVEMENT_ID_THE_MECHANIC_STARTS 100\nlog Achievement YOUR_ACHIEVEMENT_ID_THE_MECHANIC_STARTS reported: False", play.Printed(2));
 			Assert.Contains("BonusScoreCounter disabled", play.Printed(3));
 			Assert.Contains("HideButtons8 inactive", play.Printed(5));
 			Assert.Contains("HideButtons8 active", play.Printed(7));

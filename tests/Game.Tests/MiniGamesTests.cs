@@ -62,13 +62,16 @@ public class MiniGamesTests
 	[Fact]
 	public void GroupFromThePrefabIsNamedByItsNumberParentedAndSetToItsColumns()
 	{
-		GameObject prefab = new GameObject("LevelsGroup") { placeholder = true };
+		GameObject prefab = new GameObject("LevelsGroup");
 		prefab.AddComponent<Group>();
+		prefab.AddComponent<RectTransform>().offsetMax = new Vector2(5, 5);
+		prefab.AddComponent<GridLayoutGroup>();
 		Transform parent = new GameObject("Groups").transform;
 		GameObject group = Group.CreateGroup(prefab, parent, 2, 4);
 		Assert.Equal("Group-3", group.name);
 		Assert.Same(parent, group.transform.parent);
 		Assert.Equal(2, group.GetComponent<Group>().Index);
+		Assert.Equal(Vector2.zero, group.GetComponent<RectTransform>().offsetMax);
 		Assert.Equal(GridLayoutGroup.Constraint.FixedColumnCount, group.GetComponent<GridLayoutGroup>().constraint);
 		Assert.Equal(4, group.GetComponent<GridLayoutGroup>().constraintCount);
 	}

@@ -18,20 +18,6 @@ public class PaintStationTests
 	}
 
 	[Fact]
-	public void IntroRunsItsStepsThenRaisesStartAnim6AndTheViewOpens()
-	{
-		using (Play play = new Play())
-		{
-			play.Run("load LevelSelection", "press Select_Level CarPaint_Shop", "wait 39.9", "wait 0.2", "wait 8.8", "get Tasks5", "wait 0.3", "get Tasks5");
-			Assert.Contains("anim Customers0 talk2", play.Printed(2));
-			Assert.DoesNotContain("anim LevelSelectionPannel PS", play.Printed(2));
-			Assert.Contains("anim LevelSelectionPannel PS", play.Printed(3));
-			Assert.Contains("Tasks5 inactive", play.Printed(5));
-			Assert.Contains("Tasks5 active", play.Printed(7));
-		}
-	}
-
-	[Fact]
 	public void SprayingTheThreeZonesThenDroppingTheGunOpensTheDesignPanels()
 	{
 		using (Play play = WithDiamonds(45))

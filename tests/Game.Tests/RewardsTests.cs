@@ -96,13 +96,17 @@ public class RewardsTests
 	}
 
 	[Fact]
-	public void AdsReachThePhoneAndAWatchedAdAddsFiftyDiamonds()
+	public void AdsReachThePhoneAndOnlyThePhonesAnswerToAWatchedAdAddsFiftyDiamonds()
 	{
 		using (Play play = new Play())
 		{
-			play.Run("wait 6", "press DorbeDor chapingGame", "press DorbeDor jiliGame", "press DorbeDor JiaJinBi");
+			play.Run("wait 6", "press DorbeDor chapingGame", "press DorbeDor jiliGame", "press DorbeDor JiaJinBi", "press MainMenu U_Levels");
 			Assert.Contains("android chaping", play.Printed(1));
 			Assert.Contains("android jili", play.Printed(2));
+			Assert.Contains("JiaJinBi on DorbeDor is not a button", play.Printed(3));
+			Assert.Equal(300, play.Pref("Diamond"));
+			Assert.Equal(0, play.Pref("UnlockLevels"));
+			UnityEngine.Object.FindObjectOfType<DorbeDor>().JiaJinBi();
 			Assert.Equal(350, play.Pref("Diamond"));
 		}
 	}

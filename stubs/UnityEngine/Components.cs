@@ -1,7 +1,6 @@
 // A plain stand-in of the Unity engine: the components the game's scripts use. What the engine
 // would show or play prints one line instead.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

@@ -7,7 +7,7 @@ public class ChassisStationTests
 {
 	/// <summary>The level selection, the chassis pick and its intro: the chassis task view is open.</summary>
 	static readonly string[] Open = { "load LevelSelection", "press Select_Level ChassisRepair_Shop", "wait 12" };
-	/// <summary>The three tools of the chain bought (45 + 55 + 80 diamonds): each shows in the tray.</summary>
+	/// <summary>The three tools of the chain bought (45 + 55 + 80 diamonds): each shows in the tray once its panel is open.</summary>
 	static readonly string[] Buy = { "press Unlocked_Items Spray2", "press Unlocked_Items Wrench1", "press Unlocked_Items WeldingGun1" };
 	const string Tray = "7.391 -3.74";
 	static readonly string[] SpraySpots = { "-1.03 1.11", "6 1.11", "-0.5 -1.82", "3 -0.6" };

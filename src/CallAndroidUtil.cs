@@ -44,7 +44,7 @@ public class CallAndroidUtil  {
 		{
 			using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
-				return jo.Call<object> (str, args);
+				return jo.Call<AndroidJavaObject> (str, args);
 			}
 		}
 	}

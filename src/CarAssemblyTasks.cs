@@ -66,7 +66,6 @@ public class CarAssemblyTasks : MonoBehaviour
         }
         // Makes Update apply the saved L_Task step exactly once after the scene loads.
         Check_Tasks = true;
-        Restart_Game = false;
 	}
 	
 	public void InApp_Button()

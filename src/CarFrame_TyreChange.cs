@@ -46,8 +46,8 @@ public class CarFrame_TyreChange : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Back-key toggle state: 0 means the next Escape pauses, 1 means the next Escape resumes. Only
-	/// Update moves it to 1. MenuButton and ResumeButton both put it back to 0.
+	/// Back-key toggle state: 0 means the next Escape pauses, 1 means the next Escape resumes. The
+	/// Escape pause and MenuButton move it to 1; the Escape resume and ResumeButton put it back to 0.
 	/// </summary>
 	int count;
 
@@ -94,8 +94,7 @@ public class CarFrame_TyreChange : MonoBehaviour {
 					Frame_Transform[6].GetComponent<DragTransform>().enabled = false;
 					Frame_Transform[7].GetComponent<DragTransform>().enabled = false;
 
-					// Only this branch sets count to 1, so only an Escape-opened pause can be
-					// closed with Escape.
+					// count 1 marks the pause, so the next Escape resumes.
 					count++;
 				}
 
@@ -134,13 +133,13 @@ public class CarFrame_TyreChange : MonoBehaviour {
 
 
 	/// <summary>
-	/// Button version of the Escape pause. It sets count to 0 rather than 1, so after this the next
-	/// Escape runs the pause branch again instead of resuming.
+	/// Button version of the Escape pause. It sets count to 1, as that pause does, so the next
+	/// Escape resumes.
 	/// </summary>
 	public void MenuButton()
 	{
 		Analytics.CustomEvent("CarFrame_TyreChange_Pause", new Dictionary<string, object>());
-		count = 0;
+		count = 1;
 		Time.timeScale = 0;
 		Canvas.GetComponent<AudioListener>().enabled = false;
 

@@ -30,9 +30,8 @@ public class Car_4Tasks : MonoBehaviour
     public GameObject TowelTransform, TowelPannel, TowelPannelAnim;
     public GameObject Menu_Pannel, Click_Sound;
     /// <summary>
-    /// Pause toggle for the back key. 0 means running and 1 means paused. MenuButton and
-    /// ResumeButton both reset it to 0, so after pausing from the menu button, the next Escape
-    /// press pauses again instead of resuming.
+    /// Pause toggle for the back key. 0 means running and 1 means paused. MenuButton sets it to 1
+    /// and ResumeButton resets it to 0, so the next Escape press after a menu pause resumes.
     /// </summary>
     int count;
     void Start()
@@ -114,8 +113,8 @@ public class Car_4Tasks : MonoBehaviour
 
     }
     /// <summary>
-    /// Pause from the on-screen menu button. It does the same as the first Escape press but leaves
-    /// count at 0.
+    /// Pause from the on-screen menu button. It does the same as the first Escape press, count
+    /// included.
     /// </summary>
     public void MenuButton()
     {
@@ -123,8 +122,8 @@ public class Car_4Tasks : MonoBehaviour
                     {
 
                     });
-        // count is reset so a later Escape press starts a fresh pause cycle rather than resuming.
-        count = 0;
+        // count is set so a later Escape press resumes.
+        count = 1;
         Time.timeScale = 0;
         Canvas.GetComponent<AudioListener>().enabled = false;
         if (PlayerPrefs.GetInt("B") != 1)

@@ -58,7 +58,7 @@ public class Select_Level : MonoBehaviour
 
     /// <summary>
     /// BackKey gates the Escape handling in Update. Start sets it true, and every station pick sets
-    /// it false so Escape cannot leave mid-intro.
+    /// it false so Escape cannot leave mid-intro; Escape and Home set it false as they leave.
     /// </summary>
     bool BackKey;
     /// <summary>
@@ -272,8 +272,8 @@ public class Select_Level : MonoBehaviour
         Invoke("Car_Assemble_Loading", 0.1f);
     }
     /// <summary>
-    /// Starts assembly from the beginning: only L_Task1 is open and tasks 2 to 6 are closed,
-    /// together with the Restart_Game flag.
+    /// Opens only L_Task1 and closes tasks 2 to 6, and raises Restart_Game, so CarAssemblyTasks
+    /// also rebuilds the step that the R_Task keys hold.
     /// </summary>
     void Car_Assemble_Loading()
     {
@@ -2960,6 +2960,7 @@ public class Select_Level : MonoBehaviour
 		Loading.SetActive (true);
         Time.timeScale = 1;
         Invoke("B1", 0.1f);
+        BackKey = false;
 
         Debug.Log("!!!!!!-------����-------!!!!!!");
         CallAndroidUtil.GetInstance.CallAndroid("chaping");
@@ -3661,7 +3662,7 @@ public class Select_Level : MonoBehaviour
     void Update()
     {
 		// Escape is honoured only until a station is picked. B1 waits 0.1 s so Loading appears
-		// first. Repeated presses each queue another B1.
+		// first. BackKey is lowered with it, so a second press queues no second B1.
 		if(BackKey)
 		{
 			if (Input.GetKeyDown(KeyCode.Escape)) {
@@ -3672,6 +3673,7 @@ public class Select_Level : MonoBehaviour
 			Analytics.CustomEvent("Select_Level_BackKey", new Dictionary<string, object>{});
             Loading.SetActive(true);
             Invoke("B1", 0.1f);
+            BackKey = false;
             
 			}
 		}

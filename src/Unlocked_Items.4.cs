@@ -571,6 +571,10 @@ public partial class Unlocked_Items : MonoBehaviour
             CheckUnLocked = true;
 
             SP_Anim.SetActive(true);
+            if (PlayerPrefs.GetInt("B") != 1)
+            {
+                AudioSource.PlayClipAtPoint(PannelOut, transform.position);
+            }
             SprayPlayerPref.SprayCheck = true;
 
             PlayerPrefs.SetInt("Spray1", 0);

@@ -27,8 +27,8 @@ if(PlayerPrefs.GetInt("Diamond") <=100 && Check_Coins == true)
                     }
 }
 
-// At 100 or more diamonds the saved block is cleared so a later drop can warn again.
-if(PlayerPrefs.GetInt("Diamond") >=100)
+// Above 100 diamonds the saved block is cleared so a later drop can warn again.
+if(PlayerPrefs.GetInt("Diamond") >100)
 {
 PlayerPrefs.SetInt("Warning",0);
 }	

@@ -10,6 +10,8 @@ static partial class SceneTable
 	{
 		CarAssemblyTasks tasks = Add<CarAssemblyTasks>("CarAssemblyTasks");
 		Add<LeaderboardManager>("LeaderboardManager");
+		// The task script sits in the task panels, which a restart hides before the reload.
+		tasks.transform.SetParent(Obj("CarTasks_Pannels").transform);
 		// Close shuts the in-app panel that InApp_Button opens.
 		tasks.ClosePannel = Obj("InApp");
 		Obj("ClosePannelAnim").transform.SetParent(Obj("InApp").transform);

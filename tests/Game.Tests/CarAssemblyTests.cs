@@ -37,7 +37,7 @@ public class CarAssemblyTests
 	}
 
 	[Fact]
-	public void EachSubScreenRestartsTheSceneAndGoesToTheMainMenu()
+	public void EachSubScreenRestartsTheSceneIntoItsStepAndGoesToTheMainMenu()
 	{
 		using (Play play = new Play())
 		{
@@ -54,6 +54,13 @@ public class CarAssemblyTests
 				Assert.Contains("scene MainMenu", play.Printed(5 * i + 4));
 			}
 			Assert.True(CheckMainMenuLoad.Tab_2_Continue);
+
+			// A restart inside a step comes back into that step, not to the start screen.
+			play.Run("load CarAssembly", "wait 0.1", "press CarAssemblyTasks Next", "wait 1.5",
+				"press CarAssemblyTasks CarFrameTopView_Restart", "wait 0.1", "get CarAssembleProcess", "get Start_BG", "get CarFrame0");
+			Assert.Contains("CarAssembleProcess active", play.Printed(6));
+			Assert.Contains("Start_BG inactive", play.Printed(7));
+			Assert.Contains("CarFrame0 active", play.Printed(8));
 		}
 	}
 

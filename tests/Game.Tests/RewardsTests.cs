@@ -112,7 +112,7 @@ public class RewardsTests
 	}
 
 	[Fact]
-	public void LowCoinWarningShowsOnceUntilTheBalanceIsBackAtAHundred()
+	public void LowCoinWarningShowsOnceUntilTheBalanceIsBackAboveAHundred()
 	{
 		using (Play play = new Play())
 		{

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six bottle objects, chosen from saved flags Bottle1..Bottle6; the Bottle
-/// array needs six entries. Unlocked_Items.13 raises Bottle_Check when the choice changes.
+/// array needs six entries. Unlocked_Items raises Bottle_Check when the choice changes.
 /// </summary>
 public class Bottle_PlayerPrefs : MonoBehaviour {
 	public static bool Bottle_Check;

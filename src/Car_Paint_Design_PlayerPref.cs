@@ -2,8 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six paint design objects, chosen from saved flags
-/// Paint_Design1..Paint_Design6; the Paint_Design array needs six entries. Unlocked_Items.10 and
-/// .11 raise Paint_Designs when the choice changes.
+/// Paint_Design1..Paint_Design6; the Paint_Design array needs six entries. Unlocked_Items
+/// raises Paint_Designs when the choice changes.
 /// </summary>
 public class Car_Paint_Design_PlayerPref : MonoBehaviour {
 	public static bool Paint_Designs;

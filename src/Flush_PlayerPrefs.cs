@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six flush objects, chosen from saved flags Flush1..Flush6; the Flush array
-/// needs six entries. Car_4Tasks and Unlocked_Items.6 raise FlushCheck when the choice changes.
+/// needs six entries. Car_4Tasks and Unlocked_Items raise FlushCheck when the choice changes.
 /// </summary>
 public class Flush_PlayerPrefs : MonoBehaviour {
 	public static bool FlushCheck;

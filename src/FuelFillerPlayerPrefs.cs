@@ -4,9 +4,9 @@ namespace FuelFillPlayerPrefsLibrary
 {
 	/// <summary>
 	/// Shows exactly one of six fuel filler objects, chosen from saved flags
-	/// FuelFiller1..FuelFiller6; the FuelFiller array needs six entries. Unlocked_Items.13 raises
+	/// FuelFiller1..FuelFiller6; the FuelFiller array needs six entries. Unlocked_Items raises
 	/// FuelFiller_Check when the choice changes. It lives in this namespace because
-	/// Unlocked_Items.13.cs, its only user, imports it.
+	/// Unlocked_Items.SpoilersBottlesFuelFillers.cs, its only user, imports it.
 	/// </summary>
 	public class FuelFillerPlayerPrefs : MonoBehaviour {
 		public static bool FuelFiller_Check;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six fuel-station glass objects, chosen from saved flags F_Glass1..F_Glass6;
-/// the Glass array needs six entries. Unlocked_Items.12 raises Glass_Check when the choice changes.
+/// the Glass array needs six entries. Unlocked_Items raises Glass_Check when the choice changes.
 /// </summary>
 public class Fueling_Glass_PPF : MonoBehaviour {
 	public static bool Glass_Check;

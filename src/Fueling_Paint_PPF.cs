@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six fuel-station paint objects, chosen from saved flags F_Paint1..F_Paint6;
-/// the Paint array needs six entries. Unlocked_Items.10 raises Paint_Check when the choice changes.
+/// the Paint array needs six entries. Unlocked_Items raises Paint_Check when the choice changes.
 /// </summary>
 public class Fueling_Paint_PPF : MonoBehaviour {
 	public static bool Paint_Check;

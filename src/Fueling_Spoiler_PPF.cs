@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six fuel-station spoiler objects, chosen from saved flags
-/// F_Spoiler1..F_Spoiler6; the Spoiler array needs six entries. Unlocked_Items.12 and .13 raise
+/// F_Spoiler1..F_Spoiler6; the Spoiler array needs six entries. Unlocked_Items raises
 /// Spoiler_Check when the choice changes.
 /// </summary>
 public class Fueling_Spoiler_PPF : MonoBehaviour {

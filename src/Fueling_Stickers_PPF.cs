@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six fuel-station sticker objects, chosen from saved flags
-/// F_Stickers1..F_Stickers6; the Stickers array needs six entries. Unlocked_Items.11 and .12 raise
+/// F_Stickers1..F_Stickers6; the Stickers array needs six entries. Unlocked_Items raises
 /// Stickers_Check when the choice changes.
 /// </summary>
 public class Fueling_Stickers_PPF : MonoBehaviour {

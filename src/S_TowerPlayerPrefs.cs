@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six denting-station towel objects, chosen from saved flags
-/// S_Towel1..S_Towel6; the Towel array needs six entries. Unlocked_Items.9 and .10 raise TowelCheck
+/// S_Towel1..S_Towel6; the Towel array needs six entries. Unlocked_Items raises TowelCheck
 /// when the choice changes.
 /// </summary>
 public class S_TowerPlayerPrefs : MonoBehaviour {

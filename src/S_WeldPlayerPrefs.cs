@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six denting-station welder objects, chosen from saved flags
-/// S_Weld1..S_Weld6; the Weld array needs six entries. Unlocked_Items.9 raises WeldCheck when the
+/// S_Weld1..S_Weld6; the Weld array needs six entries. Unlocked_Items raises WeldCheck when the
 /// choice changes.
 /// </summary>
 public class S_WeldPlayerPrefs : MonoBehaviour {

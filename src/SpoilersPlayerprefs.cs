@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six spoiler objects, chosen from saved flags Spoiler1..Spoiler6; the
-/// Spoiler array needs six entries. Unlocked_Items.12 and .13 raise Spoiler_Check when the choice
+/// Spoiler array needs six entries. Unlocked_Items raises Spoiler_Check when the choice
 /// changes.
 /// </summary>
 public class SpoilersPlayerprefs : MonoBehaviour {

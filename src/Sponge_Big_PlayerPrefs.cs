@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six big sponge objects, chosen from saved flags Sponge_Big1..Sponge_Big6;
-/// the Sponge_Big array needs six entries. Car_4Tasks and Unlocked_Items.7 raise Sponge_BigCheck
+/// the Sponge_Big array needs six entries. Car_4Tasks and Unlocked_Items raise Sponge_BigCheck
 /// when the choice changes.
 /// </summary>
 public class Sponge_Big_PlayerPrefs : MonoBehaviour {

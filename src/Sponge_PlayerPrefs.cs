@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six sponge objects, chosen from saved flags Sponge1..Sponge6; the Sponge
-/// array needs six entries. Car_4Tasks and Unlocked_Items.7 raise SpongeCheck when the choice
+/// array needs six entries. Car_4Tasks and Unlocked_Items raise SpongeCheck when the choice
 /// changes.
 /// </summary>
 public class Sponge_PlayerPrefs : MonoBehaviour {

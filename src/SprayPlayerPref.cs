@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six rust-remover spray objects, chosen from saved flags Spray1..Spray6; the
-/// Spray array needs six entries. Unlocked_Items.4 and .5 raise SprayCheck when the choice changes.
+/// Spray array needs six entries. Unlocked_Items raises SprayCheck when the choice changes.
 /// </summary>
 public class SprayPlayerPref : MonoBehaviour {
 	public static bool SprayCheck;

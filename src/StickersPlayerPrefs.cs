@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six sticker objects, chosen from saved flags Stickers1..Stickers6; the
-/// Stickers array needs six entries. Unlocked_Items.11 and .12 raise Stickers_Check when the choice
+/// Stickers array needs six entries. Unlocked_Items raises Stickers_Check when the choice
 /// changes.
 /// </summary>
 public class StickersPlayerPrefs : MonoBehaviour {

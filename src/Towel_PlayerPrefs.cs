@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six towel objects, chosen from saved flags Towel1..Towel6; the Towel array
-/// needs six entries. Car_4Tasks and Unlocked_Items.8 raise TowelCheck when the choice changes.
+/// needs six entries. Car_4Tasks and Unlocked_Items raise TowelCheck when the choice changes.
 /// </summary>
 public class Towel_PlayerPrefs : MonoBehaviour {
 	public static bool TowelCheck;

@@ -7,7 +7,7 @@ public partial class Unlocked_Items : MonoBehaviour {
 
 	/// <summary>
 	/// This static is shared by every instance and survives scene loads for the life of the app. It
-	/// is set true in Start and again on each successful purchase. Update (Unlocked_Items.14.cs)
+	/// is set true in Start and again on each successful purchase. Update (Unlocked_Items.LockOverlays.cs)
 	/// sets it false once it has refreshed the lock overlays: the first instance whose Update sees
 	/// it true runs the pass and clears it, so any instance updating after that sees false.
 	/// </summary>

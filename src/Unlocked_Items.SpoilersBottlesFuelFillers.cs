@@ -27,7 +27,7 @@ public partial class Unlocked_Items : MonoBehaviour
             // Nothing in this method reads P_Spoilers_6, so calling it again charges 190 again.
             PlayerPrefs.SetInt("P_Spoilers_6", 1);
             // This is static, so it is shared by every instance. It stays true until Update
-            // (Unlocked_Items.14.cs) has refreshed the lock overlays and set it back to false.
+            // (Unlocked_Items.LockOverlays.cs) has refreshed the lock overlays and set it back to false.
             CheckUnLocked = true;
             // SP_Anim is shared by all three item kinds. It is switched on at purchase and
             // switched off again by whichever panel-closing method runs.

@@ -81,11 +81,3 @@ public class SpoilersPlayerprefs : MonoBehaviour {
 		Spoiler_Check = false;
 	}
 }
-
-// Unlocked_Items.13.cs imports SpoilersPlayerprefsLibrary, so the namespace has to exist, but
-// SpoilersPlayerprefs stays global: Select_Level, RestartCode and Unlocked_Items.12.cs use it
-// without that import. A namespace declaration exists for the compiler even when it holds no
-// type, so this empty one is all it takes.
-namespace SpoilersPlayerprefsLibrary
-{
-}

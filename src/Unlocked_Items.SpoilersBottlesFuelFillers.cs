@@ -1,5 +1,4 @@
 using FuelFillPlayerPrefsLibrary;
-using SpoilersPlayerprefsLibrary;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Analytics;

@@ -19,11 +19,11 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             // An empty dictionary sends the event with no parameters.
             Analytics.CustomEvent("ElectricianShop_1_Bulb6_Unlocked", new Dictionary<string, object>());
-            int temp4;
+            int Diamond;
             // Read, subtract and write back: with 730 diamonds this leaves 230.
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 500;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 500;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_6", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -104,10 +104,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 20)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb1_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 20;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 20;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb2_1", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -165,10 +165,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 50)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb2_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 50;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 50;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb2_2", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -221,10 +221,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 100)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb3_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 100;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 100;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb2_3", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -275,10 +275,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 145)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb4_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 145;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 145;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Bulb2_4", 1);
             CheckUnLocked = true;
@@ -329,10 +329,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 195)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb5_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 195;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 195;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Bulb2_5", 1);
             CheckUnLocked = true;
@@ -387,10 +387,10 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 250)
         {
             Analytics.CustomEvent("ElectricianShop_2_Bulb6_Unlocked", new Dictionary<string, object>());
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 250;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 250;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb2_6", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -467,10 +467,10 @@ public partial class Unlocked_Items : MonoBehaviour
             SprayLevel.SetActive(true);
             // Image.fillAmount runs from 0 to 1, so 1 shows the bar full.
             SprayBarMove.fillAmount = 1;
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 45;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 45;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Spray_2", 1);
             CheckUnLocked = true;
 
@@ -519,10 +519,10 @@ public partial class Unlocked_Items : MonoBehaviour
             SprayBarMove.fillAmount = 1;
             PlayerPrefs.SetInt("RR_Spray3", PlayerPrefs.GetInt("RR_Spray3") + 1);
             RustRemoverSprayCounter.Check_Spray_Level = true;
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 65;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 65;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Spray_3", 1);
             CheckUnLocked = true;
 
@@ -563,10 +563,10 @@ public partial class Unlocked_Items : MonoBehaviour
             SprayBarMove.fillAmount = 1;
             PlayerPrefs.SetInt("RR_Spray4", PlayerPrefs.GetInt("RR_Spray4") + 1);
             RustRemoverSprayCounter.Check_Spray_Level = true;
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
-            temp4 -= 95;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 95;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Spray_4", 1);
             CheckUnLocked = true;
 
@@ -608,11 +608,11 @@ public partial class Unlocked_Items : MonoBehaviour
             SprayBarMove.fillAmount = 1;
             PlayerPrefs.SetInt("RR_Spray5", PlayerPrefs.GetInt("RR_Spray5") + 1);
             RustRemoverSprayCounter.Check_Spray_Level = true;
-            int temp4;
-            temp4 = PlayerPrefs.GetInt("Diamond");
+            int Diamond;
+            Diamond = PlayerPrefs.GetInt("Diamond");
             // At exactly 145 diamonds this purchase goes through and leaves 0.
-            temp4 -= 145;
-            PlayerPrefs.SetInt("Diamond", temp4);
+            Diamond -= 145;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Spray_5", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);

@@ -17,9 +17,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent("CarDenting_Shop_Brush1_Unlocked", new Dictionary<string, object>());
 			// The balance is read again after the check. Nothing between the two reads writes it,
 			// so this is the value just compared.
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 85;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 85;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			// This method never reads P_Brush_2_1, so every call that passes the check deducts 85
 			// again and rewrites the flag as 1.
 			PlayerPrefs.SetInt ("P_Brush_2_1", 1);
@@ -70,9 +70,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// selection keys. The P_Brush_2_2 flag is set and brush 2 is selected.
 		if(PlayerPrefs.GetInt("Diamond")>=115){
 			Analytics.CustomEvent("CarDenting_Shop_Brush2_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 115;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 115;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -110,9 +110,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 130. Selects brush 3.
 		if(PlayerPrefs.GetInt("Diamond")>=130){
 			Analytics.CustomEvent("CarDenting_Shop_Brush3_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 130;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 130;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -150,9 +150,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 145. Selects brush 4.
 		if(PlayerPrefs.GetInt("Diamond")>=145){
 			Analytics.CustomEvent("CarDenting_Shop_Brush4_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 145;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 145;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2_4", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -190,9 +190,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 195. Selects brush 5.
 		if(PlayerPrefs.GetInt("Diamond")>=195){
 			Analytics.CustomEvent("CarDenting_Shop_Brush5_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 195;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 195;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -231,9 +231,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// enough and leaves 0.
 		if(PlayerPrefs.GetInt("Diamond")>=250){
 			Analytics.CustomEvent("CarDenting_Shop_Brush6_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 250;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 250;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -284,9 +284,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// here, and the hammer and brush arrows keep their state.
 		if(PlayerPrefs.GetInt("Diamond")>=115){
 			Analytics.CustomEvent("CarDenting_Shop_Welding1_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 115;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 115;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_1", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -321,9 +321,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 135. Selects welding gun 2.
 		if(PlayerPrefs.GetInt("Diamond")>=135){
 			Analytics.CustomEvent("CarDenting_Shop_Welding2_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 135;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 135;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -358,9 +358,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 155. Selects welding gun 3.
 		if(PlayerPrefs.GetInt("Diamond")>=155){
 			Analytics.CustomEvent("CarDenting_Shop_Welding3_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 155;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 155;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -395,9 +395,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 170. Selects welding gun 4.
 		if(PlayerPrefs.GetInt("Diamond")>=170){
 			Analytics.CustomEvent("CarDenting_Shop_Welding4_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 170;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 170;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_4", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -432,9 +432,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 195, the same as brush 5. Selects welding gun 5.
 		if(PlayerPrefs.GetInt("Diamond")>=195){
 			Analytics.CustomEvent("CarDenting_Shop_Welding5_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 195;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 195;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -469,9 +469,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 220. Selects welding gun 6, and a balance of exactly 220 is enough and leaves 0.
 		if(PlayerPrefs.GetInt("Diamond")>=220){
 			Analytics.CustomEvent("CarDenting_Shop_Welding6_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 220;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 220;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_WeldingGun_2_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -517,9 +517,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// than after the delay. The delayed call goes to Towel_Cross1_1, and no arrow is changed.
 		if(PlayerPrefs.GetInt("Diamond")>=100){
 			Analytics.CustomEvent("CarDenting_Shop_Towel1_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 100;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 100;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Towel_2_1", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -556,9 +556,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 125. Selects towel 2.
 		if(PlayerPrefs.GetInt("Diamond")>=125){
 			Analytics.CustomEvent("CarDenting_Shop_Towel2_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 125;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 125;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Towel_2_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -593,9 +593,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Price 140. Selects towel 3.
 		if(PlayerPrefs.GetInt("Diamond")>=140){
 			Analytics.CustomEvent("CarDenting_Shop_Towel3_Unlocked", new Dictionary<string, object>());
-			int coin = PlayerPrefs.GetInt ("Diamond");
-			coin -= 140;
-			PlayerPrefs.SetInt ("Diamond", coin);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 140;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Towel_2_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);

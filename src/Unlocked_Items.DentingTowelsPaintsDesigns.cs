@@ -10,9 +10,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// becomes 0.
 		if (PlayerPrefs.GetInt ("Diamond") >= 155) {
 			Analytics.CustomEvent ("CarDenting_Shop_Towel4_Unlocked", new Dictionary<string, object> ());
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 155;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 155;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			// Marks this towel as owned. The flag is written as 1 on every purchase, so buying the
 			// same towel again charges again but leaves the flag unchanged.
 			PlayerPrefs.SetInt ("P_Towel_2_4", 1);
@@ -54,9 +54,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Same flow as Towel2_4 at a price of 165. For example, 170 diamonds leaves 5.
 		if (PlayerPrefs.GetInt ("Diamond") >= 165) {
 			Analytics.CustomEvent ("CarDenting_Shop_Towel5_Unlocked", new Dictionary<string, object> ());
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 165;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 165;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Towel_2_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -86,9 +86,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Same flow at a price of 195. Exactly 195 is enough and leaves 0.
 		if (PlayerPrefs.GetInt ("Diamond") >= 195) {
 			Analytics.CustomEvent ("CarDenting_Shop_Towel6_Unlocked", new Dictionary<string, object> ());
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 195;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 195;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Towel_2_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -131,9 +131,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			PlayerPrefs.SetInt ("C_Paint2", PlayerPrefs.GetInt ("C_Paint2") + 1);
 			// Asks the paint level counter to recheck after the count changes.
 			PaintCounter.Check_Paint_Level = true;
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 45;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 45;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Paint_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -207,9 +207,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("PaintShop_Paint3_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Paint3", PlayerPrefs.GetInt ("C_Paint3") + 1);
 			PaintCounter.Check_Paint_Level = true;
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 65;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 65;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Paint_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -272,9 +272,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("PaintShop_Paint4_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Paint4", PlayerPrefs.GetInt ("C_Paint4") + 1);
 			PaintCounter.Check_Paint_Level = true;
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 95;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 95;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (false);
 			Paint_SelectButton [0].SetActive (false);
 			Paint_SelectButton [1].SetActive (false);
@@ -336,9 +336,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("PaintShop_Paint5_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Paint5", PlayerPrefs.GetInt ("C_Paint5") + 1);
 			PaintCounter.Check_Paint_Level = true;
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 145;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 145;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (false);
 			Paint_SelectButton [0].SetActive (false);
 			Paint_SelectButton [1].SetActive (false);
@@ -400,9 +400,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("PaintShop_Paint6_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Paint6", PlayerPrefs.GetInt ("C_Paint6") + 1);
 			PaintCounter.Check_Paint_Level = true;
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 190;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 190;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (false);
 			Paint_SelectButton [0].SetActive (false);
 			Paint_SelectButton [1].SetActive (false);
@@ -474,9 +474,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") > 80) {
 			// Diamonds are deducted before any state is set. Designs record no P_ owned flag, so
 			// each selection is paid for again.
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 80;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 80;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 
 			Analytics.CustomEvent ("Paint_Design1_Select", new Dictionary<string, object> ());
 			if (PlayerPrefs.GetInt ("B") != 1) {
@@ -508,9 +508,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 	public void Paint_Design2(){
 		// Needs more than 110 diamonds; 111 leaves 1.
 		if (PlayerPrefs.GetInt ("Diamond") > 110) {
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 110;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 110;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (true);
 			Analytics.CustomEvent ("Paint_Design2_Select", new Dictionary<string, object> ());
 			if (PlayerPrefs.GetInt ("B") != 1) {
@@ -533,9 +533,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 	public void Paint_Design3(){
 		// Needs more than 130 diamonds; 131 leaves 1.
 		if (PlayerPrefs.GetInt ("Diamond") > 130) {
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 130;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 130;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (true);
 			Analytics.CustomEvent ("Paint_Design3_Select", new Dictionary<string, object> ());
 			if (PlayerPrefs.GetInt ("B") != 1) {
@@ -559,9 +559,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		// Needs more than 155 diamonds, unlike Towel2_4, which accepts exactly 155 at the same
 		// price.
 		if (PlayerPrefs.GetInt ("Diamond") > 155) {
-			int temp = PlayerPrefs.GetInt ("Diamond");
-			temp -= 155;
-			PlayerPrefs.SetInt ("Diamond", temp);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond -= 155;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			Car_Paint_DesignLayers.SetActive (true);
 			Analytics.CustomEvent ("Paint_Design4_Select", new Dictionary<string, object> ());
 			if (PlayerPrefs.GetInt ("B") != 1) {

@@ -15,11 +15,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 
 			// GetInt returns 0 when the key has never been written, so a new player starts with 0
 			// diamonds and fails every price check.
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
 			// The price here matches the threshold above. For example, 200 becomes 30 and is
 			// stored back before any other step runs.
-			newdiamond -= 170;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			Diamond -= 170;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 
 
@@ -70,9 +70,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		{							
 
 
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 205;										
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 205;										
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 
 
@@ -133,9 +133,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			// branch sends the shared short-funds event instead.
 			Analytics.CustomEvent ("PaintShop_Rims1_Unlocked", new Dictionary<string, object> ());
 
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 75;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 75;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			// P_Rims_N is set to 1 here and never cleared in this file, so it stays set after a
 			// later rim is chosen. F_Rims_1..6 and Rims1..6 are rewritten each time so exactly one
@@ -191,9 +191,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 85)	
 			{					
 			Analytics.CustomEvent ("PaintShop_Rims2_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 85;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 85;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			PlayerPrefs.SetInt ("P_Rims_2", 1);
 			PlayerPrefs.SetInt ("F_Rims_1", 0);
@@ -240,9 +240,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 100)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Rims3_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 100;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 100;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			PlayerPrefs.SetInt ("P_Rims_3", 1);
 			PlayerPrefs.SetInt ("F_Rims_1", 0);
@@ -287,9 +287,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 145)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Rims4_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 145;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 145;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			PlayerPrefs.SetInt ("P_Rims_4", 1);
 			PlayerPrefs.SetInt ("F_Rims_1", 0);
@@ -333,9 +333,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 195)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Rims5_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 195;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 195;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			PlayerPrefs.SetInt ("P_Rims_5", 1);
 			PlayerPrefs.SetInt ("F_Rims_1", 0);
@@ -380,9 +380,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 250)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Rims6_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 250;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 250;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			PlayerPrefs.SetInt ("P_Rims_6", 1);
 			PlayerPrefs.SetInt ("F_Rims_1", 0);
@@ -456,9 +456,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 50)	
 		{										
 			Analytics.CustomEvent ("PaintShop_Stickers1_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 50;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 50;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 			// P_Stickers_N is only ever set to 1 here.
 			PlayerPrefs.SetInt ("P_Stickers_1", 1);
@@ -518,9 +518,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 70)	
 			{					
 			Analytics.CustomEvent ("PaintShop_Stickers2_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 70;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 70;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 				PlayerPrefs.SetInt ("P_Stickers_2", 1);
 				CheckUnLocked = true;
@@ -568,9 +568,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 90)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Stickers3_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 90;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 90;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 				PlayerPrefs.SetInt ("P_Stickers_3", 1);
 				CheckUnLocked = true;
@@ -616,9 +616,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 135)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Stickers4_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 135;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 135;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 				PlayerPrefs.SetInt ("P_Stickers_4", 1);
 				CheckUnLocked = true;
@@ -666,9 +666,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 170)	
 		{					
 			Analytics.CustomEvent ("PaintShop_Stickers5_Unlocked", new Dictionary<string, object> ());
-			int newdiamond = PlayerPrefs.GetInt ("Diamond");		
-			newdiamond -= 170;											
-			PlayerPrefs.SetInt ("Diamond", newdiamond);					
+			int Diamond = PlayerPrefs.GetInt ("Diamond");		
+			Diamond -= 170;											
+			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
 				PlayerPrefs.SetInt ("P_Stickers_5", 1);
 				CheckUnLocked = true;

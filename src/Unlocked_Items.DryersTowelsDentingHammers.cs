@@ -19,9 +19,9 @@ PlayerPrefs.SetInt("C_Dryer3", PlayerPrefs.GetInt("C_Dryer3")+1);
 DryerCounter.Check_Dryer_Level = true;
 // The balance is read a second time rather than reused from the check. Both reads happen in the
 // same call, so they see the same value.
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 118;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 118;
+PlayerPrefs.SetInt("Diamond", Diamond);
 // This marks the item as owned, which is separate from the equipped flags set further down.
 PlayerPrefs.SetInt("P_Dryer_3", 1); 
 CheckUnLocked = true; 
@@ -62,9 +62,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 135){
 Analytics.CustomEvent("CarWash_Shop_Dryer4_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Dryer4", PlayerPrefs.GetInt("C_Dryer4")+1);
 DryerCounter.Check_Dryer_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 135;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 135;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Dryer_4", 1); 
 CheckUnLocked = true; 
 SP_Anim.SetActive(true);
@@ -94,9 +94,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 170){
 Analytics.CustomEvent("CarWash_Shop_Dryer5_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Dryer5", PlayerPrefs.GetInt("C_Dryer5")+1);
 DryerCounter.Check_Dryer_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 170;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 170;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Dryer_5", 1); 
 CheckUnLocked = true; 
 SP_Anim.SetActive(true);
@@ -126,9 +126,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 195){
 Analytics.CustomEvent("CarWash_Shop_Dryer6_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Dryer6", PlayerPrefs.GetInt("C_Dryer6")+1);
 DryerCounter.Check_Dryer_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 195;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 195;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Dryer_6", 1); 
 CheckUnLocked = true; 
 SP_Anim.SetActive(true);
@@ -172,9 +172,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 85){
 Analytics.CustomEvent("CarWash_Shop_Towel1_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel1", PlayerPrefs.GetInt("C_Towel1")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 85;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 85;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_1", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -210,9 +210,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 105){
 Analytics.CustomEvent("CarWash_Shop_Towel2_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel2", PlayerPrefs.GetInt("C_Towel2")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 105;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 105;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_2", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -242,9 +242,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 120){
 Analytics.CustomEvent("CarWash_Shop_Towel3_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel3", PlayerPrefs.GetInt("C_Towel3")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 120;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 120;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_3", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -274,9 +274,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 135){
 Analytics.CustomEvent("CarWash_Shop_Towel4_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel4", PlayerPrefs.GetInt("C_Towel4")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 135;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 135;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_4", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -306,9 +306,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 145){
 Analytics.CustomEvent("CarWash_Shop_Towel5_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel5", PlayerPrefs.GetInt("C_Towel5")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 145;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 145;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_5", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -338,9 +338,9 @@ if (PlayerPrefs.GetInt("Diamond") >= 190){
 Analytics.CustomEvent("CarWash_Shop_Towel6_Unlocked", new Dictionary<string, object>{});
 PlayerPrefs.SetInt("C_Towel6", PlayerPrefs.GetInt("C_Towel6")+1);
 TowelCounter.Check_Towel_Level = true;
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 190;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 190;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Towel_6", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -382,9 +382,9 @@ public void Hammer2_2(){
 if (PlayerPrefs.GetInt("Diamond") >= 45){
 // The event name drops the "2_" from the method name, so Hammer2_2 logs as "Hammer2".
 Analytics.CustomEvent("CarDenting_Shop_Hammer2_Unlocked", new Dictionary<string, object>{});
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 45;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 45;
+PlayerPrefs.SetInt("Diamond", Diamond);
 // The ownership key keeps the "2_" from the method name, unlike the S_Hammer equipped keys below.
 PlayerPrefs.SetInt("P_Hammer_2_2", 1); 
 CheckUnLocked = true;
@@ -418,9 +418,9 @@ public void Hammer2_3(){
 // This is the same flow as Hammer2_2, with a price of 65 and S_Hammer3 equipped.
 if (PlayerPrefs.GetInt("Diamond") >= 65){
 Analytics.CustomEvent("CarDenting_Shop_Hammer3_Unlocked", new Dictionary<string, object>{});
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 65;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 65;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Hammer_2_3", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -450,9 +450,9 @@ public void Hammer2_4(){
 // This is the same flow as Hammer2_2, with a price of 95 and S_Hammer4 equipped.
 if (PlayerPrefs.GetInt("Diamond") >= 95){
 Analytics.CustomEvent("CarDenting_Shop_Hammer4_Unlocked", new Dictionary<string, object>{});
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 95;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 95;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Hammer_2_4", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -482,9 +482,9 @@ public void Hammer2_5(){
 // This is the same flow as Hammer2_2, with a price of 145 and S_Hammer5 equipped.
 if (PlayerPrefs.GetInt("Diamond") >= 145){
 Analytics.CustomEvent("CarDenting_Shop_Hammer5_Unlocked", new Dictionary<string, object>{});
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 145;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 145;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Hammer_2_5", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);
@@ -514,9 +514,9 @@ public void Hammer2_6(){
 // This is the same flow as Hammer2_2, with a price of 190 and S_Hammer6 equipped.
 if (PlayerPrefs.GetInt("Diamond") >= 190){
 Analytics.CustomEvent("CarDenting_Shop_Hammer6_Unlocked", new Dictionary<string, object>{});
-int cash = PlayerPrefs.GetInt("Diamond");
-cash = cash - 190;
-PlayerPrefs.SetInt("Diamond", cash);
+int Diamond = PlayerPrefs.GetInt("Diamond");
+Diamond = Diamond - 190;
+PlayerPrefs.SetInt("Diamond", Diamond);
 PlayerPrefs.SetInt("P_Hammer_2_6", 1); 
 CheckUnLocked = true;
 SP_Anim.SetActive(true);

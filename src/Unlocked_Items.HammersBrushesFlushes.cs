@@ -18,9 +18,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		// here: 100 becomes 5, and 94 is refused and left unchanged.
 		if (PlayerPrefs.GetInt ("Diamond") >= 95) {
 			Analytics.CustomEvent ("ChassisRepairShop_Hammer3_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 95;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 95;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			// P_Hammer_3 records ownership, and no method in this file resets it. The Hammer1 to
 			// Hammer6 keys below record which hammer is selected.
 			PlayerPrefs.SetInt ("P_Hammer_3", 1);
@@ -71,9 +71,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 120) {
 			Analytics.CustomEvent ("ChassisRepairShop_Hammer4_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 120;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 120;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Hammer_4", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -109,9 +109,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 135) {
 			Analytics.CustomEvent ("ChassisRepairShop_Hammer5_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 135;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 135;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Hammer_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -147,9 +147,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 195) {
 			Analytics.CustomEvent ("ChassisRepairShop_Hammer6_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 195;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 195;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Hammer_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -204,9 +204,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 65) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush1_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 65;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 65;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_1", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -246,9 +246,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 85) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush2_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 85;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 85;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -286,9 +286,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 115) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush3_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 115;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 115;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -326,9 +326,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 140) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush4_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 140;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 140;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_4", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -366,9 +366,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 160) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush5_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 160;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 160;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -405,9 +405,9 @@ public partial class Unlocked_Items : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt ("Diamond") >= 190) {
 			Analytics.CustomEvent ("ChassisRepairShop_Brush6_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 190;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 190;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Brush_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -470,9 +470,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			// Raised together with the counter above and only inside the funded branch, so a
 			// refused tap never changes the flush level.
 			FlushCounter.Check_Flush_Level = true;
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 45;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 45;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Flush_2", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -511,9 +511,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			PlayerPrefs.SetInt ("C_Flush3", PlayerPrefs.GetInt ("C_Flush3") + 1);
 			FlushCounter.Check_Flush_Level = true;
 			Analytics.CustomEvent ("CarWash_Shop_Flush3_Unlocked");
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 65;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 65;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Flush_3", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -548,9 +548,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			Analytics.CustomEvent ("CarWash_Shop_Flush4_Unlocked");
 			PlayerPrefs.SetInt ("C_Flush4", PlayerPrefs.GetInt ("C_Flush4") + 1);
 			FlushCounter.Check_Flush_Level = true;
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 95;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 95;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Flush_4", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -585,9 +585,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			Analytics.CustomEvent ("CarWash_Shop_Flush5_Unlocked");
 			PlayerPrefs.SetInt ("C_Flush5", PlayerPrefs.GetInt ("C_Flush5") + 1);
 			FlushCounter.Check_Flush_Level = true;
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 145;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 145;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Flush_5", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -622,9 +622,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			Analytics.CustomEvent ("CarWash_Shop_Flush6_Unlocked");
 			PlayerPrefs.SetInt ("C_Flush6", PlayerPrefs.GetInt ("C_Flush6") + 1);
 			FlushCounter.Check_Flush_Level = true;
-			var Diamonds = PlayerPrefs.GetInt ("Diamond");
-			Diamonds = Diamonds - 190;
-			PlayerPrefs.SetInt ("Diamond", Diamonds);
+			var Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 190;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Flush_6", 1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);

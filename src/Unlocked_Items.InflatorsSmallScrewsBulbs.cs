@@ -21,11 +21,11 @@ public partial class Unlocked_Items : MonoBehaviour {
             // dictionary, so only the event name tells which item was bought.
             Analytics.CustomEvent("TyreShop_Inflator3_Unlocked",new System.Collections.Generic.Dictionary<string,object>() );         
 
-            var credit = PlayerPrefs.GetInt("Diamond");
+            var Diamond = PlayerPrefs.GetInt("Diamond");
             // Example: a balance of 250 becomes 155. Because of the test above, this path never
             // stores a negative balance.
-            credit -= 95;
-            PlayerPrefs.SetInt("Diamond", credit);
+            Diamond -= 95;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             // P_Inflator3 records ownership, while the Inflator1 to Inflator6 keys below record
             // which inflator is equipped. Ownership is not read before charging, so every call
             // that passes the balance test charges again.
@@ -81,9 +81,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 120)
         {
             Analytics.CustomEvent("TyreShop_Inflator4_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 120;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 120;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Inflator4", 1);
             CheckUnLocked = true;
             PlayerPrefsInflator.InflatorCheck = true;
@@ -118,9 +118,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 135)
         {
             Analytics.CustomEvent("TyreShop_Inflator5_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 135;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 135;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Inflator5", 1);
             CheckUnLocked = true;
             if (PlayerPrefs.GetInt("B") != 1)
@@ -155,9 +155,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 195)
         {
             Analytics.CustomEvent("TyreShop_Inflator6_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 195;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 195;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Inflator6", 1);
             CheckUnLocked = true;
             if (PlayerPrefs.GetInt("B") != 1)
@@ -205,9 +205,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 85)
         {
             Analytics.CustomEvent("ElectricianShop_Screw1_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 85;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 85;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_1", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -247,9 +247,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 110)
         {
             Analytics.CustomEvent("ElectricianShop_Screw2_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 110;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 110;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_2", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -285,9 +285,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 125)
         {
             Analytics.CustomEvent("ElectricianShop_Screw3_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 125;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 125;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_3", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true); 
@@ -323,9 +323,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 140)
         {
             Analytics.CustomEvent("ElectricianShop_Screw4_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 140;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 140;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_4", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -361,9 +361,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 154)
         {
             Analytics.CustomEvent("ElectricianShop_Screw5_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 154;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 154;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_5", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -399,9 +399,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 190)
         {
             Analytics.CustomEvent("ElectricianShop_Screw6_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 190;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 190;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Screw_Small_6", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -449,9 +449,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 115)
         {
             Analytics.CustomEvent("ElectricianShop_1_Bulb1_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 115;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 115;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_1", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -505,9 +505,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 155)
         {
             Analytics.CustomEvent("ElectricianShop_1_Bulb2_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 155;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 155;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_2", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -555,9 +555,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 200)
         {
             Analytics.CustomEvent("ElectricianShop_1_Bulb3_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 200;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 200;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_3", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -604,9 +604,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 290)
         {
             Analytics.CustomEvent("ElectricianShop_1_Bulb4_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 290;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 290;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_4", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -653,9 +653,9 @@ public partial class Unlocked_Items : MonoBehaviour {
         if (PlayerPrefs.GetInt("Diamond") >= 390)
         {
             Analytics.CustomEvent("ElectricianShop_1_Bulb5_Unlocked", new System.Collections.Generic.Dictionary<string, object>());
-            var credit = PlayerPrefs.GetInt("Diamond");
-            credit -= 390;
-            PlayerPrefs.SetInt("Diamond", credit);
+            var Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond -= 390;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bulb_5", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);

@@ -20,9 +20,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             // The event is sent before the balance changes, and only when the purchase goes ahead.
             Analytics.CustomEvent("PaintShop_Spoilers6_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 190;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 190;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             // Nothing in this method reads P_Spoilers_6, so calling it again charges 190 again.
             PlayerPrefs.SetInt("P_Spoilers_6", 1);
             // This is static, so it is shared by every instance. It stays true until Update
@@ -104,9 +104,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 200)
         {
             Analytics.CustomEvent("CarFueling_Bottle1_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 200;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 200;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             // Ownership is recorded here, but this method never reads it, so a repeat call deducts
             // 200 again.
             PlayerPrefs.SetInt("P_Bottle_1", 1);
@@ -150,9 +150,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 245)
         {
             Analytics.CustomEvent("CarFueling_Bottle2_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 245;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 245;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bottle_2", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -187,9 +187,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 260)
         {
             Analytics.CustomEvent("CarFueling_Bottle3_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 260;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 260;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bottle_3", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -224,9 +224,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 285)
         {
             Analytics.CustomEvent("CarFueling_Bottle4_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 285;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 285;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bottle_4", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -261,9 +261,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 320)
         {
             Analytics.CustomEvent("CarFueling_Bottle5_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 320;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 320;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bottle_5", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -298,9 +298,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 345)
         {
             Analytics.CustomEvent("CarFueling_Bottle6_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 345;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 345;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Bottle_6", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -352,9 +352,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 150)
         {
             Analytics.CustomEvent("CarFueling_Fuel1_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 150;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 150;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_1", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -389,9 +389,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 170)
         {
             Analytics.CustomEvent("CarFueling_Fuel2_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 170;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 170;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_2", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -420,9 +420,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 200)
         {
             Analytics.CustomEvent("CarFueling_Fuel3_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 200;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 200;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_3", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -453,9 +453,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 220)
         {
             Analytics.CustomEvent("CarFueling_Fuel4_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 220;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 220;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_4", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -485,9 +485,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 245)
         {
             Analytics.CustomEvent("CarFueling_Fuel5_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 245;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 245;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_5", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);
@@ -518,9 +518,9 @@ public partial class Unlocked_Items : MonoBehaviour
         if (PlayerPrefs.GetInt("Diamond") >= 270)
         {
             Analytics.CustomEvent("CarFueling_Fuel6_Unlocked", new Dictionary<string, object>() { });
-            int Credit = PlayerPrefs.GetInt("Diamond");
-            Credit = Credit - 270;
-            PlayerPrefs.SetInt("Diamond", Credit);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 270;
+            PlayerPrefs.SetInt("Diamond", Diamond);
             PlayerPrefs.SetInt("P_Fuel_6", 1);
             CheckUnLocked = true;
             SP_Anim.SetActive(true);

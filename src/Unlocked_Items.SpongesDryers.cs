@@ -21,9 +21,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			// The balance is read again rather than reused from the check. With 60 gems the stored
 			// value becomes 60 - 55 = 5. Because the check uses >=, this path never writes a
 			// negative balance.
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 55;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 55;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_1",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -69,9 +69,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Sponge2_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Sponge2", PlayerPrefs.GetInt ("C_Sponge2") + 1);
 			SpongeCounter.Check_Sponge_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 76;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 76;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_2",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -103,9 +103,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Sponge3_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Sponge3", PlayerPrefs.GetInt ("C_Sponge3") + 1);
 			SpongeCounter.Check_Sponge_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 100;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 100;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_3",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -137,9 +137,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Sponge4_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Sponge4", PlayerPrefs.GetInt ("C_Sponge4") + 1);
 			SpongeCounter.Check_Sponge_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 145;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 145;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_4",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -171,9 +171,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Sponge5_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Sponge5", PlayerPrefs.GetInt ("C_Sponge5") + 1);
 			SpongeCounter.Check_Sponge_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 195;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 195;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_5",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -205,9 +205,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Sponge6_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Sponge6", PlayerPrefs.GetInt ("C_Sponge6") + 1);
 			SpongeCounter.Check_Sponge_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 250;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 250;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Sponge_6",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -254,9 +254,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			PlayerPrefs.SetInt ("C_SpongeBig1", PlayerPrefs.GetInt ("C_SpongeBig1") + 1);
 			// This sets the big-sponge level flag, not the regular sponge one.
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 75;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 75;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_1",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -292,9 +292,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_SpongeBig2_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_SpongeBig2", PlayerPrefs.GetInt ("C_SpongeBig2") + 1);
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 90;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 90;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_2",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -326,9 +326,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_SpongeBig3_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_SpongeBig3", PlayerPrefs.GetInt ("C_SpongeBig3") + 1);
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 110;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 110;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_3",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -360,9 +360,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_SpongeBig4_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_SpongeBig4", PlayerPrefs.GetInt ("C_SpongeBig4") + 1);
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 135;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 135;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_4",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -394,9 +394,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_SpongeBig5_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_SpongeBig5", PlayerPrefs.GetInt ("C_SpongeBig5") + 1);
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 170;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 170;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_5",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -428,9 +428,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_SpongeBig6_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_SpongeBig6", PlayerPrefs.GetInt ("C_SpongeBig6") + 1);
 			SpongeBigCounter.Check_SpongeBig_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 220;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 220;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_SpongeBig_6",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -474,9 +474,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Dryer1_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Dryer1", PlayerPrefs.GetInt ("C_Dryer1") + 1);
 			DryerCounter.Check_Dryer_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 80;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 80;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Dryer_1",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);
@@ -511,9 +511,9 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("CarWash_Shop_Dryer2_Unlocked", new Dictionary<string, object> ());
 			PlayerPrefs.SetInt ("C_Dryer2", PlayerPrefs.GetInt ("C_Dryer2") + 1);
 			DryerCounter.Check_Dryer_Level = true;
-			int LC = PlayerPrefs.GetInt ("Diamond");
-			LC = LC - 105;
-			PlayerPrefs.SetInt ("Diamond", LC);
+			int Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 105;
+			PlayerPrefs.SetInt ("Diamond", Diamond);
 			PlayerPrefs.SetInt ("P_Dryer_2",1);
 			CheckUnLocked = true;
 			SP_Anim.SetActive (true);

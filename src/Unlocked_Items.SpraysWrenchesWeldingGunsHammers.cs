@@ -20,9 +20,9 @@ public partial class Unlocked_Items : MonoBehaviour
 			RustRemoverSprayCounter.Check_Spray_Level=true;
 			// Diamond is read again here instead of reusing the value from the check. The check
 			// and the write both use whatever is currently stored.
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=190;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=190;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			// The P_ keys record that an item is owned. The Spray1..Spray6 keys further down
 			// record which one is selected.
 			PlayerPrefs.SetInt("P_Spray_6",1);
@@ -88,9 +88,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=55)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench1_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=55;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=55;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			// Buying the same wrench again still takes the price. It sets the same P_Wrench_1 and
 			// selection keys again.
 			PlayerPrefs.SetInt("P_Wrench_1",1);
@@ -130,9 +130,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=80)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench2_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=80;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=80;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Wrench_2",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -165,9 +165,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=100)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench3_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=100;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=100;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Wrench_3",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -200,9 +200,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=145)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench4_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=145;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=145;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Wrench_4",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -235,9 +235,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=195)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench5_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=195;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=195;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Wrench_5",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -270,9 +270,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=250)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Wrench6_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=250;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=250;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Wrench_6",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -317,9 +317,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=80)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_WeldingGun1_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=80;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=80;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_1",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -359,9 +359,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=105)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_WeldingGun2_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=105;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=105;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_2",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -395,9 +395,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=116)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_WeldingGun3_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=116;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=116;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_3",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -431,9 +431,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=135)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_WeldingGun4_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=135;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=135;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_4",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -467,9 +467,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=170)
 		{
 		Analytics.CustomEvent("ChassisRepairShop_WeldingGun5_Unlocked",new Dictionary < string,object>());
-		int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=170;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+		int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=170;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_5",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -503,9 +503,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=220)
 		{
 		Analytics.CustomEvent("ChassisRepairShop_WeldingGun6_Unlocked",new Dictionary < string,object>());
-		int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=220;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+		int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=220;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_WeldingGun_6",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -550,9 +550,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=50)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Hammer1_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=50;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=50;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Hammer_1",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);
@@ -592,9 +592,9 @@ public partial class Unlocked_Items : MonoBehaviour
 		if(PlayerPrefs.GetInt("Diamond")>=75)
 		{
 			Analytics.CustomEvent("ChassisRepairShop_Hammer2_Unlocked",new Dictionary < string,object>());
-			int MoneyCheck=PlayerPrefs.GetInt("Diamond");
-			MoneyCheck-=75;
-			PlayerPrefs.SetInt("Diamond",MoneyCheck);
+			int Diamond=PlayerPrefs.GetInt("Diamond");
+			Diamond-=75;
+			PlayerPrefs.SetInt("Diamond",Diamond);
 			PlayerPrefs.SetInt("P_Hammer_2",1);
 			CheckUnLocked=true;
 			SP_Anim.SetActive(true);

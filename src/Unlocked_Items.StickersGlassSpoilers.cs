@@ -22,9 +22,9 @@ public partial class Unlocked_Items : MonoBehaviour
 
             // Nothing between the check and this read writes "Diamond", so both reads see the same
             // value. The check above keeps the new balance at zero or more.
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 220;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 220;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             // The P_ key records that the item is owned. The Stickers1..6 keys below only record
             // which sticker is currently selected.
@@ -123,9 +123,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass1_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 45;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 45;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             // Ownership flag for glass 1, kept apart from the Glass1..6 selection keys below.
             PlayerPrefs.SetInt("P_Glass_1", 1);
@@ -185,9 +185,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass2_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 65;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 65;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Glass_2", 1);
             CheckUnLocked = true;
@@ -242,9 +242,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass3_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 95;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 95;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Glass_3", 1);
             CheckUnLocked = true;
@@ -299,9 +299,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass4_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 120;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 120;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Glass_4", 1);
             CheckUnLocked = true;
@@ -357,9 +357,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass5_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 135;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 135;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Glass_5", 1);
             CheckUnLocked = true;
@@ -413,9 +413,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Glass6_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 195;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 195;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Glass_6", 1);
             CheckUnLocked = true;
@@ -499,9 +499,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Spoilers1_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 100;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 100;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             // Ownership flag for spoiler 1, separate from the Spoiler1..6 selection keys.
             PlayerPrefs.SetInt("P_Spoilers_1", 1);
@@ -561,9 +561,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Spoilers2_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 120;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 120;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Spoilers_2", 1);
             CheckUnLocked = true;
@@ -617,9 +617,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Spoilers3_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 135;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 135;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Spoilers_3", 1);
             CheckUnLocked = true;
@@ -673,9 +673,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Spoilers4_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 155;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 155;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Spoilers_4", 1);
             CheckUnLocked = true;
@@ -729,9 +729,9 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("PaintShop_Spoilers5_Unlocked", new Dictionary<string, object>());
 
-            int DiamondCounter = PlayerPrefs.GetInt("Diamond");
-            DiamondCounter = DiamondCounter - 165;
-            PlayerPrefs.SetInt("Diamond", DiamondCounter);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 165;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Spoilers_5", 1);
             CheckUnLocked = true;

@@ -29,12 +29,12 @@ public partial class Unlocked_Items : MonoBehaviour
 
             // The balance is read again after the check, and nothing runs between the two reads,
             // so it matches the checked value. For example, 350 diamonds minus 200 saves 150.
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 200;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 200;
 
             // PlayerPrefs keeps this value in memory until Unity writes it out on a normal quit or
             // on an explicit PlayerPrefs.Save call.
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             // P_Wheel_3 records ownership. It is a separate key from Wheel3, which only marks the
             // current choice and is reset to 0 when another wheel is bought.
@@ -136,10 +136,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_1_Wheel4_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 290;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 290;
 
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[0].SetActive(false);
             TyreDamage[2].SetActive(true);
@@ -221,10 +221,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_1_Wheel5_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 390;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 390;
 
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[0].SetActive(false);
             TyreDamage[2].SetActive(true);
@@ -308,10 +308,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_1_Wheel6_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 500;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 500;
 
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[0].SetActive(false);
             TyreDamage[2].SetActive(true);
@@ -403,10 +403,10 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("TyreShop_2_Wheel1_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 20;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 20;
             WheelG.SetActive(true);
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -460,10 +460,10 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("TyreShop_2_Wheel2_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 50;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 50;
             WheelG.SetActive(true);
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -514,10 +514,10 @@ public partial class Unlocked_Items : MonoBehaviour
         {
             Analytics.CustomEvent("TyreShop_2_Wheel3_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 100;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 100;
             WheelG.SetActive(true);
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -569,9 +569,9 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_2_Wheel4_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 145;
-            PlayerPrefs.SetInt("Diamond", temp);
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 145;
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -624,10 +624,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_2_Wheel5_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 195;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 195;
             WheelG.SetActive(true);
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -678,10 +678,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_2_Wheel6_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 250;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 250;
             WheelG.SetActive(true);
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             TyreDamage[1].SetActive(false);
             TyreDamage[3].SetActive(true);
@@ -747,10 +747,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_Inflator1_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 30;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 30;
 
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Inflator1", 1);
             CheckUnLocked = true;
@@ -795,10 +795,10 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Analytics.CustomEvent("TyreShop_Inflator2_Unlocked", new Dictionary<string, object>());
 
-            int temp = PlayerPrefs.GetInt("Diamond");
-            temp = temp - 45;
+            int Diamond = PlayerPrefs.GetInt("Diamond");
+            Diamond = Diamond - 45;
 
-            PlayerPrefs.SetInt("Diamond", temp);
+            PlayerPrefs.SetInt("Diamond", Diamond);
 
             PlayerPrefs.SetInt("P_Inflator2", 1);
             CheckUnLocked = true;

@@ -351,12 +351,12 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 25) {
 			Analytics.CustomEvent ("TyreShop_Screw1_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw1 costs 25. A balance of 30 leaves 5. A balance of exactly 25 is allowed and
 			// leaves 0.
-			i = i - 25;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 25;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			// "P_Screw_N" records ownership and is only ever set to 1 here. The separate "ScrewN"
 			// keys below record which screw is currently chosen.
@@ -401,11 +401,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 45) {
 			Analytics.CustomEvent ("TyreShop_Screw2_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw2 costs 45. A balance of 50 leaves 5.
-			i = i - 45;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 45;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			PlayerPrefs.SetInt("P_Screw_2",1);
 			CheckUnLocked=true;
@@ -439,11 +439,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 65) {
 			Analytics.CustomEvent ("TyreShop_Screw3_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw3 costs 65.
-			i = i - 65;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 65;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			PlayerPrefs.SetInt("P_Screw_3",1);
 			CheckUnLocked=true;
@@ -478,11 +478,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("TyreShop_Screw4_Unlocked", new Dictionary<string, object> ());
 
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw4 costs 95.
-			i = i - 95;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 95;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			PlayerPrefs.SetInt("P_Screw_4",1);
 			CheckUnLocked=true;
@@ -518,11 +518,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Analytics.CustomEvent ("TyreShop_Screw5_Unlocked", new Dictionary<string, object> ());
 
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw5 costs 145. A balance of 200 leaves 55.
-			i = i - 145;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 145;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			PlayerPrefs.SetInt("P_Screw_5",1);
 			CheckUnLocked=true;
@@ -556,11 +556,11 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 190) {
 			Analytics.CustomEvent ("TyreShop_Screw6_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
 			// Screw6 costs 190, the highest screw price.
-			i = i - 190;
-			PlayerPrefs.SetInt ("Diamond",i);
+			Diamond = Diamond - 190;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			PlayerPrefs.SetInt("P_Screw_6",1);
 			CheckUnLocked=true;
@@ -612,10 +612,10 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 45) {
 			Analytics.CustomEvent ("TyreShop_1_Wheel1_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
-			i = i - 45;
-			PlayerPrefs.SetInt ("Diamond",i);
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 45;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			// The balance is already saved before this line. An exception in any of the array
 			// writes below leaves the diamonds spent with the selection only partly applied.
@@ -698,10 +698,10 @@ public partial class Unlocked_Items : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Diamond") >= 100) {
 			Analytics.CustomEvent ("TyreShop_1_Wheel2_Unlocked", new Dictionary<string, object> ());
 
-			int i;
-			i = PlayerPrefs.GetInt ("Diamond");
-			i = i - 100;
-			PlayerPrefs.SetInt ("Diamond",i);
+			int Diamond;
+			Diamond = PlayerPrefs.GetInt ("Diamond");
+			Diamond = Diamond - 100;
+			PlayerPrefs.SetInt ("Diamond",Diamond);
 
 			// Wheel2 makes the same tyre-damage swap as Wheel1, so both purchases leave the tyre
 			// in the same visual state.

@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the Check_Main flag that Select_Level and Select_Character_LR raise. Nothing in src reads
-/// it.
+/// Holds the Check_Main flag that Select_Level and Select_Character_LR raise. Nothing reads it.
 /// </summary>
 public class CheckMain : MonoBehaviour {
 	public static bool Check_Main;

@@ -521,8 +521,7 @@ public partial class Unlocked_Items : MonoBehaviour
 
             Clickable6.SetActive(true);
 
-            // All six keys are written, including Spoiler6, which no method shown here selects.
-            // Exactly one stays 1.
+            // All six keys are written, so exactly one stays 1.
             PlayerPrefs.SetInt("Spoiler1", 1);
             PlayerPrefs.SetInt("Spoiler2", 0);
             PlayerPrefs.SetInt("Spoiler3", 0);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows exactly one of six inflator objects, chosen from saved flags Inflator1..Inflator6; the
-/// Inflator array needs six entries. Unlocked_Items, .2, .3 and CarFrame_TyreChange raise
+/// Inflator array needs six entries. Unlocked_Items and CarFrame_TyreChange raise
 /// InflatorCheck when the choice changes.
 /// </summary>
 public class PlayerPrefsInflator : MonoBehaviour {

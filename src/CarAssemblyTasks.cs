@@ -548,38 +548,37 @@ public class CarAssemblyTasks : MonoBehaviour
                 Start_BG.SetActive(true);
                 CharacterPlayScript.CheckCompleteFirst = true;
 
-                // "6".ToString() is already a string, so the text is just "1/6".
-                Count_Tasks.text = "1" + "/" + "6".ToString();
+                Count_Tasks.text = "1" + "/" + "6";
             }
             if (PlayerPrefs.GetInt("L_Task2") == 1)
             {
                 CharacterPlayScript.CheckCompleteFirst = false; CharacterPlayScript.CheckCompleteFirst = false;
 
-                Count_Tasks.text = "2" + "/" + "6".ToString();
+                Count_Tasks.text = "2" + "/" + "6";
             }
             if (PlayerPrefs.GetInt("L_Task3") == 1)
             {
                 CharacterPlayScript.CheckCompleteFirst = false; CharacterPlayScript.CheckCompleteFirst = false;
 
-                Count_Tasks.text = "3" + "/" + "6".ToString();
+                Count_Tasks.text = "3" + "/" + "6";
             }
             if (PlayerPrefs.GetInt("L_Task4") == 1)
             {
                 CharacterPlayScript.CheckCompleteFirst = false; CharacterPlayScript.CheckCompleteFirst = false;
 
-                Count_Tasks.text = "4" + "/" + "6".ToString();
+                Count_Tasks.text = "4" + "/" + "6";
             }
             if (PlayerPrefs.GetInt("L_Task5") == 1)
             {
                 CharacterPlayScript.CheckCompleteFirst = false; CharacterPlayScript.CheckCompleteFirst = false;
 
-                Count_Tasks.text = "5" + "/" + "6".ToString();
+                Count_Tasks.text = "5" + "/" + "6";
             }
             if (PlayerPrefs.GetInt("L_Task6") == 1)
             {
                 CharacterPlayScript.CheckCompleteFirst = false; CharacterPlayScript.CheckCompleteFirst = false;
 
-                Count_Tasks.text = "6" + "/" + "6".ToString();
+                Count_Tasks.text = "6" + "/" + "6";
             }
 
             // Cleared after one pass, so analytics "Start" events fire once per arming, not once

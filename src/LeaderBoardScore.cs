@@ -16,7 +16,7 @@ public class LeaderBoardScore : MonoBehaviour {
     void Update()
     {
         // Re-read every frame; a missing LB_Score key shows 0.
-        Score_Check.text = string.Empty + PlayerPrefs.GetInt("LB_Score").ToString();
+        Score_Check.text = PlayerPrefs.GetInt("LB_Score").ToString();
 
     }
 }

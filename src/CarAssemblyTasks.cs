@@ -490,9 +490,9 @@ public class CarAssemblyTasks : MonoBehaviour
             // Check_Next and StartTask1, after the player presses Next.
             if (PlayerPrefs.GetInt("L_Task2") == 1)
             {
-                string eventName2 = "Seat";
-                var p2 = new Dictionary<string, object>() { { "CarSeatStart", "Start" } };
-                Analytics.CustomEvent(eventName2, p2);
+                string eventName = "Seat";
+                var p = new Dictionary<string, object>() { { "CarSeatStart", "Start" } };
+                Analytics.CustomEvent(eventName, p);
 
                 // Each branch shows exactly one CarFrame and copies the current step into R_Task,
                 // so a later restart rebuilds the same step.
@@ -502,9 +502,9 @@ public class CarAssemblyTasks : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("L_Task3") == 1)
             {
-                string eventName2 = "ColorBody";
-                var p2 = new Dictionary<string, object>() { { "CarColorBodyStart", "Start" } };
-                Analytics.CustomEvent(eventName2, p2);
+                string eventName = "ColorBody";
+                var p = new Dictionary<string, object>() { { "CarColorBodyStart", "Start" } };
+                Analytics.CustomEvent(eventName, p);
 
                 CarFrame[0].SetActive(false); CarFrame[1].SetActive(false); CarFrame[2].SetActive(true); CarFrame[3].SetActive(false); CarFrame[4].SetActive(false); CarFrame[5].SetActive(false);
                 PlayerPrefs.SetInt("R_Task1", 0); PlayerPrefs.SetInt("R_Task2", 0); PlayerPrefs.SetInt("R_Task3", 1); PlayerPrefs.SetInt("R_Task4", 0); PlayerPrefs.SetInt("R_Task5", 0); PlayerPrefs.SetInt("R_Task6", 0);
@@ -512,9 +512,9 @@ public class CarAssemblyTasks : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("L_Task4") == 1)
             {
-                string eventName2 = "ChangeTyre";
-                var p2 = new Dictionary<string, object>() { { "CarChangeTyreStart", "Start" } };
-                Analytics.CustomEvent(eventName2, p2);
+                string eventName = "ChangeTyre";
+                var p = new Dictionary<string, object>() { { "CarChangeTyreStart", "Start" } };
+                Analytics.CustomEvent(eventName, p);
 
                 CarFrame[0].SetActive(false); CarFrame[1].SetActive(false); CarFrame[2].SetActive(false); CarFrame[3].SetActive(true); CarFrame[4].SetActive(false); CarFrame[5].SetActive(false);
                 PlayerPrefs.SetInt("R_Task1", 0); PlayerPrefs.SetInt("R_Task2", 0); PlayerPrefs.SetInt("R_Task3", 0); PlayerPrefs.SetInt("R_Task4", 1); PlayerPrefs.SetInt("R_Task5", 0); PlayerPrefs.SetInt("R_Task6", 0);
@@ -522,9 +522,9 @@ public class CarAssemblyTasks : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("L_Task5") == 1)
             {
-                string eventName2 = "DashBoard";
-                var p2 = new Dictionary<string, object>() { { "CarDashBoardStart", "Start" } };
-                Analytics.CustomEvent(eventName2, p2);
+                string eventName = "DashBoard";
+                var p = new Dictionary<string, object>() { { "CarDashBoardStart", "Start" } };
+                Analytics.CustomEvent(eventName, p);
 
                 CarFrame[0].SetActive(false); CarFrame[1].SetActive(false); CarFrame[2].SetActive(false); CarFrame[3].SetActive(false); CarFrame[4].SetActive(true); CarFrame[5].SetActive(false);
                 PlayerPrefs.SetInt("R_Task1", 0); PlayerPrefs.SetInt("R_Task2", 0); PlayerPrefs.SetInt("R_Task3", 0); PlayerPrefs.SetInt("R_Task4", 0); PlayerPrefs.SetInt("R_Task5", 1); PlayerPrefs.SetInt("R_Task6", 0);
@@ -532,9 +532,9 @@ public class CarAssemblyTasks : MonoBehaviour
             }
             if (PlayerPrefs.GetInt("L_Task6") == 1)
             {
-                string eventName2 = "Engine";
-                var p2 = new Dictionary<string, object>() { { "CarEngineStart", "Start" } };
-                Analytics.CustomEvent(eventName2, p2);
+                string eventName = "Engine";
+                var p = new Dictionary<string, object>() { { "CarEngineStart", "Start" } };
+                Analytics.CustomEvent(eventName, p);
 
                 CarFrame[0].SetActive(false); CarFrame[1].SetActive(false); CarFrame[2].SetActive(false); CarFrame[3].SetActive(false); CarFrame[4].SetActive(false); CarFrame[5].SetActive(true);
                 PlayerPrefs.SetInt("R_Task1", 0); PlayerPrefs.SetInt("R_Task2", 0); PlayerPrefs.SetInt("R_Task3", 0); PlayerPrefs.SetInt("R_Task4", 0); PlayerPrefs.SetInt("R_Task5", 0); PlayerPrefs.SetInt("R_Task6", 1);

@@ -66,10 +66,10 @@ public class HammerTransform : MonoBehaviour
         {
             Glow.SetActive(false);
             Particle.SetActive(false);
-            var rayPoint = mainObject.ScreenPointToRay(Input.mousePosition);
-            Vector3 v3Pos = rayPoint.GetPoint(distance);
+            var ray = mainObject.ScreenPointToRay(Input.mousePosition);
+            Vector3 rayPoint = ray.GetPoint(distance);
             // Z is forced to 0 so the hammer stays on the 2D plane.
-            transform.position = new Vector3(v3Pos.x, v3Pos.y, 0f);
+            transform.position = new Vector3(rayPoint.x, rayPoint.y, 0f);
         }
 
         else if(checkPos == true)

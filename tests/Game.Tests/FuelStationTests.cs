@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-/// <summary>The fuel station (issue 13), reached as a player does: the fuel pick and its intro.</summary>
+/// <summary>The fuel station, reached as a player does: the fuel pick and its intro.</summary>
 public class FuelStationTests
 {
 	static readonly string[] View = { "load LevelSelection", "press Select_Level CarFuel_Shop", "wait 19.1" };

@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
-/// <summary>The paint station (issue 12), reached as a player does: the paint pick and its intro.</summary>
+/// <summary>The paint station, reached as a player does: the paint pick and its intro.</summary>
 public class PaintStationTests
 {
 	static readonly string[] View = { "load LevelSelection", "press Select_Level CarPaint_Shop", "wait 49.5" };

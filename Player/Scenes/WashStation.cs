@@ -57,7 +57,7 @@ static partial class SceneTable
 		Add<DragTransform>("DryerTransform").Object = Obj("DryerTransform").transform;
 		Place("TowelTransform", 7.391f, -3.74f, 1.5f, 1.5f, typeof(DragTransform4), typeof(Towel_PlayerPrefs));
 		Add<DragTransform4>("TowelTransform").Object = Obj("TowelTransform").transform;
-		// Named apart from the chassis towels (S_TowerPlayerPrefs.Towel) of the same scene.
+		// Named apart from the denting towels (S_TowerPlayerPrefs.Towel) of the same scene.
 		Towel_PlayerPrefs towels = Add<Towel_PlayerPrefs>("TowelTransform");
 		towels.Towel = Row("WashTowel", 1, 6);
 		Add<Sponge_Big_PlayerPrefs>("Big_Sponge");

@@ -296,12 +296,12 @@ public class Select_Level : MonoBehaviour
     public void Tyre_OK()
     {
         //******** ANALYTICS PURPOSE TYRE SHOP **************
-        string TyreName = "Tyre";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Tyre";
+        var p = new Dictionary<string, object>()
         {
             {"TyreShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         // Set before revealAcheivements is called, so the flag is already true during that call.
         Achievement1 = true;
@@ -520,12 +520,12 @@ public class Select_Level : MonoBehaviour
     public void Electrician_OK()
     {
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Electrician";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Electrician";
+        var p = new Dictionary<string, object>()
         {
             {"ElectricianShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         PlayerPrefs.SetInt("P_Screw_Small_1", 0);
         PlayerPrefs.SetInt("P_Screw_Small_2", 0);
@@ -722,12 +722,12 @@ public class Select_Level : MonoBehaviour
         leaderboard.revealAcheivements();
 
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "ChassisRepair";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "ChassisRepair";
+        var p = new Dictionary<string, object>()
         {
             {"ChassisRepairShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -932,12 +932,12 @@ public class Select_Level : MonoBehaviour
     public void Car_Denting_OK()
     {
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Denting";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Denting";
+        var p = new Dictionary<string, object>()
         {
             {"CarDentingShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         Achievement4 = true;
         leaderboard.revealAcheivements();
@@ -1141,12 +1141,12 @@ public class Select_Level : MonoBehaviour
         leaderboard.revealAcheivements();
 
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "CarWash";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "CarWash";
+        var p = new Dictionary<string, object>()
         {
             {"CarWashShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -1354,12 +1354,12 @@ public class Select_Level : MonoBehaviour
         leaderboard.revealAcheivements();
 
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Paint";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Paint";
+        var p = new Dictionary<string, object>()
         {
             {"CarPaintShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -1572,12 +1572,12 @@ public class Select_Level : MonoBehaviour
         leaderboard.revealAcheivements();
 
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Fuel";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Fuel";
+        var p = new Dictionary<string, object>()
         {
             {"CarFuelShopComplete", "Complete" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
 
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -1942,12 +1942,12 @@ public class Select_Level : MonoBehaviour
         }
 
         //******** ANALYTICS PURPOSE TYRE SHOP **************
-        string TyreName = "Tyre";
-        var TyreAnalytics = new Dictionary<string, object>()
+        string eventName = "Tyre";
+        var p = new Dictionary<string, object>()
         {
             {"TyreShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -2085,12 +2085,12 @@ public class Select_Level : MonoBehaviour
         CarAssemble_Key.SetActive(false);
         // ******** ANALYTICS PURPOSE **************
 
-        string TyreName = "Electrician";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "Electrician";
+        var p = new Dictionary<string, object>
         {
             {"ElectricianShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //****************************************************
 
         if (PlayerPrefs.GetInt("B") != 1)
@@ -2232,12 +2232,12 @@ public class Select_Level : MonoBehaviour
 
         CarAssemble_Key.SetActive(false);
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "ChassisRepair";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "ChassisRepair";
+        var p = new Dictionary<string, object>
         {
             {"ChassisRepairShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -2378,12 +2378,12 @@ public class Select_Level : MonoBehaviour
 
         CarAssemble_Key.SetActive(false);
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "CarWash";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "CarWash";
+        var p = new Dictionary<string, object>
         {
             {"CarWashShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -2524,12 +2524,12 @@ public class Select_Level : MonoBehaviour
 
         CarAssemble_Key.SetActive(false);
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Denting";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "Denting";
+        var p = new Dictionary<string, object>
         {
             {"CarDentingShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -2668,12 +2668,12 @@ public class Select_Level : MonoBehaviour
 
         CarAssemble_Key.SetActive(false);
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Paint";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "Paint";
+        var p = new Dictionary<string, object>
         {
             {"CarPaintShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {
@@ -2810,12 +2810,12 @@ public class Select_Level : MonoBehaviour
 
         CarAssemble_Key.SetActive(false);
         //******** ANALYTICS PURPOSE **************
-        string TyreName = "Fuel";
-        var TyreAnalytics = new Dictionary<string, object>
+        string eventName = "Fuel";
+        var p = new Dictionary<string, object>
         {
             {"CarFuelShopStart", "Start" }
         };
-        Analytics.CustomEvent(TyreName, TyreAnalytics);
+        Analytics.CustomEvent(eventName, p);
         //**************************************************
         if (PlayerPrefs.GetInt("B") != 1)
         {

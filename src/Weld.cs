@@ -20,8 +20,8 @@ public class Weld : MonoBehaviour
 	{
 		if (col.gameObject.tag == "Weld")
 		{
-			WeldTransform1.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WeldTransform1.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// The collider stays off while the weld animation plays, so the spot cannot trigger
@@ -40,9 +40,9 @@ public class Weld : MonoBehaviour
 		// in turn, so the last one wins.
 		WeldTransform.CheckPos_Weld1 = true;
 		WeldTransform.CheckPos_Weld2 = false;
-		ArrowS.SetActive(value: true);
+		ArrowS.SetActive(true);
 		WT.transform.localPosition = new Vector3(1.969971f, -0.1000061f, 0f);
 		GetComponent<Animator>().enabled = false;
-		WeldTransform1.SetActive(value: true);
+		WeldTransform1.SetActive(true);
 	}
 }

@@ -22,8 +22,8 @@ public class Weld2 : MonoBehaviour
 		{
 			// The tool is hidden and this collider is disabled, so one drag can hit this spot only
 			// once.
-			WeldTransform1.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WeldTransform1.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			Invoke("t1", 1.8f);
@@ -40,9 +40,9 @@ public class Weld2 : MonoBehaviour
 		// This selects the third home spot in WeldTransform. If more than one flag were true, the
 		// last applied in Update would win.
 		WeldTransform.CheckPos_Weld2 = true;
-		ArrowS.SetActive(value: true);
+		ArrowS.SetActive(true);
 		WT.transform.localPosition = new Vector3(7.280029f, -0.5400085f, 0f);
 		GetComponent<Animator>().enabled = false;
-		WeldTransform1.SetActive(value: true);
+		WeldTransform1.SetActive(true);
 	}
 }

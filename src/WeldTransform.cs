@@ -32,8 +32,8 @@ public class WeldTransform : MonoBehaviour
 
 	private void Start()
 	{
-		Particle.SetActive(value: true);
-		Glow.SetActive(value: true);
+		Particle.SetActive(true);
+		Glow.SetActive(true);
 		dragging = false;
 		CheckPos_Weld0 = true;
 		CheckPos_Weld1 = false;
@@ -57,7 +57,7 @@ public class WeldTransform : MonoBehaviour
 	{
 		// Keeps the grab depth, so the ray point stays at the same distance from the camera during
 		// the drag.
-		distance = Vector3.Distance(base.transform.position, mainCam.position);
+		distance = Vector3.Distance(transform.position, mainCam.position);
 		dragging = true;
 		ClickSound.ObjectSound_Out = true;
 	}
@@ -72,11 +72,11 @@ public class WeldTransform : MonoBehaviour
 	{
 		if (dragging)
 		{
-			Glow.SetActive(value: false);
-			Particle.SetActive(value: false);
+			Glow.SetActive(false);
+			Particle.SetActive(false);
 			Vector3 point = mainObject.ScreenPointToRay(Input.mousePosition).GetPoint(distance);
 			// z is forced to 0, keeping the tool on the plane of the 2D triggers.
-			base.transform.position = new Vector3(point.x, point.y, 0f);
+			transform.position = new Vector3(point.x, point.y, 0f);
 		}
 		else
 		{
@@ -86,8 +86,8 @@ public class WeldTransform : MonoBehaviour
 			{
 				return;
 			}
-			Particle.SetActive(value: true);
-			Glow.SetActive(value: true);
+			Particle.SetActive(true);
+			Glow.SetActive(true);
 			ClickSound.ObjectSound = true;
 			// The ifs are not chained, so a later true flag overrides an earlier one.
 			if (CheckPos_Weld0)

@@ -34,8 +34,8 @@ public class WeldTransform2 : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		Particle.SetActive(value: true);
-		Glow.SetActive(value: true);
+		Particle.SetActive(true);
+		Glow.SetActive(true);
 		dragging = false;
 		CheckPos_Weld0 = true;
 		CheckPos_Weld1 = false;
@@ -58,7 +58,7 @@ public class WeldTransform2 : MonoBehaviour
 	public void OnMouseDown()
 	{
 		// The distance from the camera at grab time is held for the whole drag.
-		distance = Vector3.Distance(base.transform.position, mainCam.position);
+		distance = Vector3.Distance(transform.position, mainCam.position);
 		dragging = true;
 		ClickSound.ObjectSound_Out = true;
 	}
@@ -73,10 +73,10 @@ public class WeldTransform2 : MonoBehaviour
 	{
 		if (dragging)
 		{
-			Glow.SetActive(value: false);
-			Particle.SetActive(value: false);
+			Glow.SetActive(false);
+			Particle.SetActive(false);
 			Vector3 point = mainObject.ScreenPointToRay(Input.mousePosition).GetPoint(distance);
-			base.transform.position = new Vector3(point.x, point.y, 0f);
+			transform.position = new Vector3(point.x, point.y, 0f);
 		}
 		else
 		{
@@ -84,8 +84,8 @@ public class WeldTransform2 : MonoBehaviour
 			{
 				return;
 			}
-			Particle.SetActive(value: true);
-			Glow.SetActive(value: true);
+			Particle.SetActive(true);
+			Glow.SetActive(true);
 			ClickSound.ObjectSound = true;
 			// Here the animation plays before the move, and rotation is not reset.
 			ObjectAnim.GetComponent<Animation>().Play("IN");

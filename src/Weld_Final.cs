@@ -30,8 +30,8 @@ public class Weld_Final : MonoBehaviour
 		{
 			// This tool object is never turned back on here. After the last weld spot, the next
 			// panels open instead.
-			this.WeldTransform.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WeldTransform.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// After 2 s, t1 re-enables the next collider, opens the panels and turns off this
@@ -43,13 +43,13 @@ public class Weld_Final : MonoBehaviour
 	private void t1()
 	{
 		Rust_Ragmar_Weld1.GetComponent<BoxCollider2D>().enabled = true;
-		Rust_Ragmar.SetActive(value: true);
+		Rust_Ragmar.SetActive(true);
 		DragTransform.dragging = false;
-		G.SetActive(value: true);
-		GrayPannel_WeldSpray.SetActive(value: true);
-		W.SetActive(value: true);
-		GrayPannel_Ragmar.SetActive(value: false);
-		RustArrowF.SetActive(value: true);
+		G.SetActive(true);
+		GrayPannel_WeldSpray.SetActive(true);
+		W.SetActive(true);
+		GrayPannel_Ragmar.SetActive(false);
+		RustArrowF.SetActive(true);
 		GetComponent<Animator>().enabled = false;
 	}
 }

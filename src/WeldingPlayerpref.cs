@@ -23,57 +23,57 @@ public class WeldingPlayerpref : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Weld1") == 1)
 		{
-			Weld[0].SetActive(value: true);
-			Weld[1].SetActive(value: false);
-			Weld[2].SetActive(value: false);
-			Weld[3].SetActive(value: false);
-			Weld[4].SetActive(value: false);
-			Weld[5].SetActive(value: false);
+			Weld[0].SetActive(true);
+			Weld[1].SetActive(false);
+			Weld[2].SetActive(false);
+			Weld[3].SetActive(false);
+			Weld[4].SetActive(false);
+			Weld[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Weld2") == 1)
 		{
-			Weld[0].SetActive(value: false);
-			Weld[1].SetActive(value: true);
-			Weld[2].SetActive(value: false);
-			Weld[3].SetActive(value: false);
-			Weld[4].SetActive(value: false);
-			Weld[5].SetActive(value: false);
+			Weld[0].SetActive(false);
+			Weld[1].SetActive(true);
+			Weld[2].SetActive(false);
+			Weld[3].SetActive(false);
+			Weld[4].SetActive(false);
+			Weld[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Weld3") == 1)
 		{
-			Weld[0].SetActive(value: false);
-			Weld[1].SetActive(value: false);
-			Weld[2].SetActive(value: true);
-			Weld[3].SetActive(value: false);
-			Weld[4].SetActive(value: false);
-			Weld[5].SetActive(value: false);
+			Weld[0].SetActive(false);
+			Weld[1].SetActive(false);
+			Weld[2].SetActive(true);
+			Weld[3].SetActive(false);
+			Weld[4].SetActive(false);
+			Weld[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Weld4") == 1)
 		{
-			Weld[0].SetActive(value: false);
-			Weld[1].SetActive(value: false);
-			Weld[2].SetActive(value: false);
-			Weld[3].SetActive(value: true);
-			Weld[4].SetActive(value: false);
-			Weld[5].SetActive(value: false);
+			Weld[0].SetActive(false);
+			Weld[1].SetActive(false);
+			Weld[2].SetActive(false);
+			Weld[3].SetActive(true);
+			Weld[4].SetActive(false);
+			Weld[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Weld5") == 1)
 		{
-			Weld[0].SetActive(value: false);
-			Weld[1].SetActive(value: false);
-			Weld[2].SetActive(value: false);
-			Weld[3].SetActive(value: false);
-			Weld[4].SetActive(value: true);
-			Weld[5].SetActive(value: false);
+			Weld[0].SetActive(false);
+			Weld[1].SetActive(false);
+			Weld[2].SetActive(false);
+			Weld[3].SetActive(false);
+			Weld[4].SetActive(true);
+			Weld[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Weld6") == 1)
 		{
-			Weld[0].SetActive(value: false);
-			Weld[1].SetActive(value: false);
-			Weld[2].SetActive(value: false);
-			Weld[3].SetActive(value: false);
-			Weld[4].SetActive(value: false);
-			Weld[5].SetActive(value: true);
+			Weld[0].SetActive(false);
+			Weld[1].SetActive(false);
+			Weld[2].SetActive(false);
+			Weld[3].SetActive(false);
+			Weld[4].SetActive(false);
+			Weld[5].SetActive(true);
 		}
 		// Each frame while the flag is set queues another t1. The first one clears the flag 2 s
 		// after the check began.

@@ -25,8 +25,8 @@ public class Wrench : MonoBehaviour
 		if (col.gameObject.tag == "Wrench")
 		{
 			CarAnim.GetComponent<Animator>().enabled = true;
-			WrenchTransform1.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WrenchTransform1.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// At 0.5 s, t2 shows the particle. At 2 s, t1 stops the car animation, arms the next
@@ -42,7 +42,7 @@ public class Wrench : MonoBehaviour
 		WrenchCollider.GetComponent<BoxCollider2D>().enabled = true;
 		WrenchTransform.checkPos = true;
 		WrenchTransform.dragging = false;
-		ArrowS.SetActive(value: true);
+		ArrowS.SetActive(true);
 		WrenchTransform.CheckPos_Wrench0 = false;
 		WrenchTransform.CheckPos_Wrench1 = true;
 		WrenchTransform.CheckPos_Wrench2 = false;
@@ -51,11 +51,11 @@ public class Wrench : MonoBehaviour
 		// this spot.
 		WT.transform.localPosition = new Vector3(-0.5759888f, 1.040009f, 0f);
 		GetComponent<Animator>().enabled = false;
-		WrenchTransform1.SetActive(value: true);
+		WrenchTransform1.SetActive(true);
 	}
 
 	private void t2()
 	{
-		Particle.SetActive(value: true);
+		Particle.SetActive(true);
 	}
 }

@@ -25,8 +25,8 @@ public class Wrench2 : MonoBehaviour
 		if (col.gameObject.tag == "Wrench")
 		{
 			CarAnim.GetComponent<Animator>().enabled = true;
-			WrenchTransform1.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WrenchTransform1.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// The hit stays disabled until t1 runs. t1 then enables WrenchCollider, the next
@@ -42,7 +42,7 @@ public class Wrench2 : MonoBehaviour
 		WrenchCollider.GetComponent<BoxCollider2D>().enabled = true;
 		WrenchTransform.checkPos = true;
 		WrenchTransform.dragging = false;
-		ArrowS.SetActive(value: true);
+		ArrowS.SetActive(true);
 		WrenchTransform.CheckPos_Wrench0 = false;
 		WrenchTransform.CheckPos_Wrench1 = false;
 		WrenchTransform.CheckPos_Wrench2 = true;
@@ -51,11 +51,11 @@ public class Wrench2 : MonoBehaviour
 		// here.
 		WT.transform.localPosition = new Vector3(6.41803f, 1.070007f, 0f);
 		GetComponent<Animator>().enabled = false;
-		WrenchTransform1.SetActive(value: true);
+		WrenchTransform1.SetActive(true);
 	}
 
 	private void t2()
 	{
-		Particle.SetActive(value: true);
+		Particle.SetActive(true);
 	}
 }

@@ -25,8 +25,8 @@ public class Wrench3 : MonoBehaviour
 		if (col.gameObject.tag == "Wrench")
 		{
 			CarAnim.GetComponent<Animator>().enabled = true;
-			WrenchTransform1.SetActive(value: false);
-			ArrowF.SetActive(value: false);
+			WrenchTransform1.SetActive(false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// The 2 s delay matches the car animation, which t1 turns off again.
@@ -41,7 +41,7 @@ public class Wrench3 : MonoBehaviour
 		WrenchCollider.GetComponent<BoxCollider2D>().enabled = true;
 		WrenchTransform.checkPos = true;
 		WrenchTransform.dragging = false;
-		ArrowS.SetActive(value: true);
+		ArrowS.SetActive(true);
 		WrenchTransform.CheckPos_Wrench0 = false;
 		WrenchTransform.CheckPos_Wrench1 = false;
 		WrenchTransform.CheckPos_Wrench2 = false;
@@ -50,11 +50,11 @@ public class Wrench3 : MonoBehaviour
 		// wrench target.
 		WT.transform.localPosition = new Vector3(-0.5999756f, -2.440002f, 0f);
 		GetComponent<Animator>().enabled = false;
-		WrenchTransform1.SetActive(value: true);
+		WrenchTransform1.SetActive(true);
 	}
 
 	private void t2()
 	{
-		Particle.SetActive(value: true);
+		Particle.SetActive(true);
 	}
 }

@@ -23,57 +23,57 @@ public class WrenchPlayerPref : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("Wrench1") == 1)
 		{
-			Wrench[0].SetActive(value: true);
-			Wrench[1].SetActive(value: false);
-			Wrench[2].SetActive(value: false);
-			Wrench[3].SetActive(value: false);
-			Wrench[4].SetActive(value: false);
-			Wrench[5].SetActive(value: false);
+			Wrench[0].SetActive(true);
+			Wrench[1].SetActive(false);
+			Wrench[2].SetActive(false);
+			Wrench[3].SetActive(false);
+			Wrench[4].SetActive(false);
+			Wrench[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Wrench2") == 1)
 		{
-			Wrench[0].SetActive(value: false);
-			Wrench[1].SetActive(value: true);
-			Wrench[2].SetActive(value: false);
-			Wrench[3].SetActive(value: false);
-			Wrench[4].SetActive(value: false);
-			Wrench[5].SetActive(value: false);
+			Wrench[0].SetActive(false);
+			Wrench[1].SetActive(true);
+			Wrench[2].SetActive(false);
+			Wrench[3].SetActive(false);
+			Wrench[4].SetActive(false);
+			Wrench[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Wrench3") == 1)
 		{
-			Wrench[0].SetActive(value: false);
-			Wrench[1].SetActive(value: false);
-			Wrench[2].SetActive(value: true);
-			Wrench[3].SetActive(value: false);
-			Wrench[4].SetActive(value: false);
-			Wrench[5].SetActive(value: false);
+			Wrench[0].SetActive(false);
+			Wrench[1].SetActive(false);
+			Wrench[2].SetActive(true);
+			Wrench[3].SetActive(false);
+			Wrench[4].SetActive(false);
+			Wrench[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Wrench4") == 1)
 		{
-			Wrench[0].SetActive(value: false);
-			Wrench[1].SetActive(value: false);
-			Wrench[2].SetActive(value: false);
-			Wrench[3].SetActive(value: true);
-			Wrench[4].SetActive(value: false);
-			Wrench[5].SetActive(value: false);
+			Wrench[0].SetActive(false);
+			Wrench[1].SetActive(false);
+			Wrench[2].SetActive(false);
+			Wrench[3].SetActive(true);
+			Wrench[4].SetActive(false);
+			Wrench[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Wrench5") == 1)
 		{
-			Wrench[0].SetActive(value: false);
-			Wrench[1].SetActive(value: false);
-			Wrench[2].SetActive(value: false);
-			Wrench[3].SetActive(value: false);
-			Wrench[4].SetActive(value: true);
-			Wrench[5].SetActive(value: false);
+			Wrench[0].SetActive(false);
+			Wrench[1].SetActive(false);
+			Wrench[2].SetActive(false);
+			Wrench[3].SetActive(false);
+			Wrench[4].SetActive(true);
+			Wrench[5].SetActive(false);
 		}
 		else if (PlayerPrefs.GetInt("Wrench6") == 1)
 		{
-			Wrench[0].SetActive(value: false);
-			Wrench[1].SetActive(value: false);
-			Wrench[2].SetActive(value: false);
-			Wrench[3].SetActive(value: false);
-			Wrench[4].SetActive(value: false);
-			Wrench[5].SetActive(value: true);
+			Wrench[0].SetActive(false);
+			Wrench[1].SetActive(false);
+			Wrench[2].SetActive(false);
+			Wrench[3].SetActive(false);
+			Wrench[4].SetActive(false);
+			Wrench[5].SetActive(true);
 		}
 		// A new t1 is queued every frame while the flag holds. The first one clears the flag after
 		// 2 s.

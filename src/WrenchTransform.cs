@@ -34,8 +34,8 @@ public class WrenchTransform : MonoBehaviour
 
 	private void Start()
 	{
-		Particle.SetActive(value: true);
-		Glow.SetActive(value: true);
+		Particle.SetActive(true);
+		Glow.SetActive(true);
 		dragging = false;
 		// Start resets the statics, since static values carry over from a previous use of this
 		// scene.
@@ -62,7 +62,7 @@ public class WrenchTransform : MonoBehaviour
 	{
 		// The grab depth is saved so the ray point stays at the same camera distance while
 		// dragging.
-		distance = Vector3.Distance(base.transform.position, mainCam.position);
+		distance = Vector3.Distance(transform.position, mainCam.position);
 		dragging = true;
 		ClickSound.ObjectSound_Out = true;
 	}
@@ -77,11 +77,11 @@ public class WrenchTransform : MonoBehaviour
 	{
 		if (dragging)
 		{
-			Glow.SetActive(value: false);
-			Particle.SetActive(value: false);
+			Glow.SetActive(false);
+			Particle.SetActive(false);
 			Vector3 point = mainObject.ScreenPointToRay(Input.mousePosition).GetPoint(distance);
 			// z is pinned to 0 so the tool stays on the 2D trigger plane.
-			base.transform.position = new Vector3(point.x, point.y, 0f);
+			transform.position = new Vector3(point.x, point.y, 0f);
 		}
 		else
 		{
@@ -91,8 +91,8 @@ public class WrenchTransform : MonoBehaviour
 			{
 				return;
 			}
-			Particle.SetActive(value: true);
-			Glow.SetActive(value: true);
+			Particle.SetActive(true);
+			Glow.SetActive(true);
 			ClickSound.ObjectSound = true;
 			// The ifs are not chained, so the last true flag sets the position.
 			if (CheckPos_Wrench0)

@@ -31,9 +31,9 @@ public class Wrench_Final : MonoBehaviour
 		if (col.gameObject.tag == "Wrench")
 		{
 			// This is the last wrench spot, so the tool stays inactive afterwards.
-			this.WrenchTransform.SetActive(value: false);
+			WrenchTransform.SetActive(false);
 			CarAnim.GetComponent<Animator>().enabled = true;
-			ArrowF.SetActive(value: false);
+			ArrowF.SetActive(false);
 			GetComponent<BoxCollider2D>().enabled = false;
 			GetComponent<Animator>().enabled = true;
 			// t1 at 2 s opens Weld_Pannel and the other panels, and t2 at 0.5 s shows the
@@ -46,17 +46,17 @@ public class Wrench_Final : MonoBehaviour
 	private void t1()
 	{
 		CarAnim.GetComponent<Animator>().enabled = false;
-		G.SetActive(value: true);
-		GrayPannel_WrenchSpray.SetActive(value: true);
-		W.SetActive(value: true);
-		GrayPannel_WeldWrench.SetActive(value: false);
-		NONClickable.SetActive(value: true);
+		G.SetActive(true);
+		GrayPannel_WrenchSpray.SetActive(true);
+		W.SetActive(true);
+		GrayPannel_WeldWrench.SetActive(false);
+		NONClickable.SetActive(true);
 		GetComponent<Animator>().enabled = false;
-		Weld_Pannel.SetActive(value: true);
+		Weld_Pannel.SetActive(true);
 	}
 
 	private void t2()
 	{
-		Particle.SetActive(value: true);
+		Particle.SetActive(true);
 	}
 }

@@ -27,58 +27,58 @@ public class BrushPlayerpref : MonoBehaviour
             // if none is 1, the brushes keep whatever active state they had.
             if (PlayerPrefs.GetInt("Brush1") == 1)
             {
-                (Brush[0]).SetActive(true);
-                (Brush[1]).SetActive(false);
-                (Brush[2]).SetActive(false);
-                (Brush[3]).SetActive(false);
-                (Brush[4]).SetActive(false);
-                (Brush[5]).SetActive(false);
+                Brush[0].SetActive(true);
+                Brush[1].SetActive(false);
+                Brush[2].SetActive(false);
+                Brush[3].SetActive(false);
+                Brush[4].SetActive(false);
+                Brush[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Brush2") == 1)
             {
-                (Brush[0]).SetActive(false);
-                (Brush[1]).SetActive(true);
-                (Brush[2]).SetActive(false);
-                (Brush[3]).SetActive(false);
-                (Brush[4]).SetActive(false);
-                (Brush[5]).SetActive(false);
+                Brush[0].SetActive(false);
+                Brush[1].SetActive(true);
+                Brush[2].SetActive(false);
+                Brush[3].SetActive(false);
+                Brush[4].SetActive(false);
+                Brush[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Brush3") == 1)
             {
-                (Brush[0]).SetActive(false);
-                (Brush[1]).SetActive(false);
-                (Brush[2]).SetActive(true);
-                (Brush[3]).SetActive(false);
-                (Brush[4]).SetActive(false);
-                (Brush[5]).SetActive(false);
+                Brush[0].SetActive(false);
+                Brush[1].SetActive(false);
+                Brush[2].SetActive(true);
+                Brush[3].SetActive(false);
+                Brush[4].SetActive(false);
+                Brush[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Brush4") == 1)
             {
-                (Brush[0]).SetActive(false);
-                (Brush[1]).SetActive(false);
-                (Brush[2]).SetActive(false);
-                (Brush[3]).SetActive(true);
-                (Brush[4]).SetActive(false);
-                (Brush[5]).SetActive(false);
+                Brush[0].SetActive(false);
+                Brush[1].SetActive(false);
+                Brush[2].SetActive(false);
+                Brush[3].SetActive(true);
+                Brush[4].SetActive(false);
+                Brush[5].SetActive(false);
 
             }
             else if (PlayerPrefs.GetInt("Brush5") == 1)
             {
-                (Brush[0]).SetActive(false);
-                (Brush[1]).SetActive(false);
-                (Brush[2]).SetActive(false);
-                (Brush[3]).SetActive(false);
-                (Brush[4]).SetActive(true);
-                (Brush[5]).SetActive(false);
+                Brush[0].SetActive(false);
+                Brush[1].SetActive(false);
+                Brush[2].SetActive(false);
+                Brush[3].SetActive(false);
+                Brush[4].SetActive(true);
+                Brush[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Brush6") == 1)
             {
-                (Brush[0]).SetActive(false);
-                (Brush[1]).SetActive(false);
-                (Brush[2]).SetActive(false);
-                (Brush[3]).SetActive(false);
-                (Brush[4]).SetActive(false);
-                (Brush[5]).SetActive(true);
+                Brush[0].SetActive(false);
+                Brush[1].SetActive(false);
+                Brush[2].SetActive(false);
+                Brush[3].SetActive(false);
+                Brush[4].SetActive(false);
+                Brush[5].SetActive(true);
             }
             // Invoke takes the method by name, so renaming t1 silently stops the flag from ever
             // being cleared.

@@ -33,64 +33,64 @@ public class Bulb_PlayerPref1 : MonoBehaviour
             // ones are ignored if two are set.
             if (PlayerPrefs.GetInt("Bulb1") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(true);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(true);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Bulb2") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(true);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(true);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Bulb3") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(true);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(true);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Bulb4") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(true);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(true);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
 
             }
             else if (PlayerPrefs.GetInt("Bulb5") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(true);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(true);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("Bulb6") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(true);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(true);
             }
             // Called by name; renaming t1 breaks clearing of the flag without an error at compile
             // time.

@@ -36,64 +36,64 @@ public class Bulb_PlayerPref2 : MonoBehaviour
             // shown.
             if (PlayerPrefs.GetInt("2Bulb1") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(true);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(true);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("2Bulb2") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(true);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(true);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("2Bulb3") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(true);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(true);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("2Bulb4") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(true);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(true);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(false);
 
             }
             else if (PlayerPrefs.GetInt("2Bulb5") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(true);
-                (Bulb[5]).SetActive(false);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(true);
+                Bulb[5].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("2Bulb6") == 1)
             {
-                (Bulb_Dummy).SetActive(false);
-                (Bulb[0]).SetActive(false);
-                (Bulb[1]).SetActive(false);
-                (Bulb[2]).SetActive(false);
-                (Bulb[3]).SetActive(false);
-                (Bulb[4]).SetActive(false);
-                (Bulb[5]).SetActive(true);
+                Bulb_Dummy.SetActive(false);
+                Bulb[0].SetActive(false);
+                Bulb[1].SetActive(false);
+                Bulb[2].SetActive(false);
+                Bulb[3].SetActive(false);
+                Bulb[4].SetActive(false);
+                Bulb[5].SetActive(true);
             }
             // Invoked by name, so t1 must keep this exact name.
             Invoke("t1", 2f);

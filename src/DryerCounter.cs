@@ -29,32 +29,32 @@ public class DryerCounter : MonoBehaviour {
 			if(PlayerPrefs.GetInt("C_Dryer1") >= 1)
 			{
 				Locks[0].SetActive(true);
-				Counter[0].text = ("0/1").ToString();
+				Counter[0].text = "0/1";
 				PlayerPrefs.DeleteKey("C_Dryer1");
 				PlayerPrefs.SetInt("P_Dryer_1",0);
 				Unlocked_Items.CheckUnLocked = true;
 			}
 			if(PlayerPrefs.GetInt("C_Dryer2") >= 1)
 			{
-				Counter[1].text = ("1/2").ToString();
+				Counter[1].text = "1/2";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer2") >= 2)
 			{
 				Locks[1].SetActive(true);
 				// Reaching the goal resets the displayed progress to "0/n", since the saved count
 				// has been deleted.
-				Counter[1].text = ("0/2").ToString();
+				Counter[1].text = "0/2";
 				PlayerPrefs.DeleteKey("C_Dryer2");
 				PlayerPrefs.SetInt("P_Dryer_2",0);
 				Unlocked_Items.CheckUnLocked = true;
 			}
 			if(PlayerPrefs.GetInt("C_Dryer3") >= 1)
 			{
-				Counter[2].text = ("1/3").ToString();
+				Counter[2].text = "1/3";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer3") >= 2)
 			{
-				Counter[2].text = ("2/3").ToString();
+				Counter[2].text = "2/3";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer3") >= 3)
 			{
@@ -62,19 +62,19 @@ public class DryerCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Dryer3");
 				PlayerPrefs.SetInt("P_Dryer_3",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[2].text = ("0/3").ToString();
+				Counter[2].text = "0/3";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer4") >= 1)
 			{
-				Counter[3].text = ("1/4").ToString();
+				Counter[3].text = "1/4";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer4") >= 2)
 			{
-				Counter[3].text = ("2/4").ToString();
+				Counter[3].text = "2/4";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer4") >= 3)
 			{
-				Counter[3].text = ("3/4").ToString();
+				Counter[3].text = "3/4";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer4") >= 4)
 			{
@@ -82,23 +82,23 @@ public class DryerCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Dryer4");
 				PlayerPrefs.SetInt("P_Dryer_4",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[3].text = ("0/4").ToString();
+				Counter[3].text = "0/4";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer5") >= 1)
 			{
-				Counter[4].text = ("1/5").ToString();
+				Counter[4].text = "1/5";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer5") >= 2)
 			{
-				Counter[4].text = ("2/5").ToString();
+				Counter[4].text = "2/5";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer5") >= 3)
 			{
-				Counter[4].text = ("3/5").ToString();
+				Counter[4].text = "3/5";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer5") >= 4)
 			{
-				Counter[4].text = ("4/5").ToString();
+				Counter[4].text = "4/5";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer5") >= 5)
 			{
@@ -106,27 +106,27 @@ public class DryerCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Dryer5");
 				PlayerPrefs.SetInt("P_Dryer_5",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[4].text = ("0/5").ToString();
+				Counter[4].text = "0/5";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 1)
 			{
-				Counter[5].text = ("1/6").ToString();
+				Counter[5].text = "1/6";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 2)
 			{
-				Counter[5].text = ("2/6").ToString();
+				Counter[5].text = "2/6";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 3)
 			{
-				Counter[5].text = ("3/6").ToString();
+				Counter[5].text = "3/6";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 4)
 			{
-				Counter[5].text = ("4/6").ToString();
+				Counter[5].text = "4/6";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 5)
 			{
-				Counter[5].text = ("5/6").ToString();
+				Counter[5].text = "5/6";
 			}
 			if(PlayerPrefs.GetInt("C_Dryer6") >= 6)
 			{
@@ -134,7 +134,7 @@ public class DryerCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Dryer6");
 				PlayerPrefs.SetInt("P_Dryer_6",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[5].text = ("0/6").ToString();
+				Counter[5].text = "0/6";
 			}
 			Check_Dryer_Level = false;
 		}

@@ -32,7 +32,7 @@ public class FlushCounter : MonoBehaviour {
 			// flagged.
 			if(PlayerPrefs.GetInt("C_Flush2") >= 1)
 			{
-				Counter[0].text = ("1/2").ToString();
+				Counter[0].text = "1/2";
 			}
 			if(PlayerPrefs.GetInt("C_Flush2") >= 2)
 			{
@@ -40,15 +40,15 @@ public class FlushCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Flush2");
 				PlayerPrefs.SetInt("P_Flush_2",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[0].text = ("0/2").ToString();
+				Counter[0].text = "0/2";
 			}
 			if(PlayerPrefs.GetInt("C_Flush3") >= 1)
 			{
-				Counter[1].text = ("1/3").ToString();
+				Counter[1].text = "1/3";
 			}
 			if(PlayerPrefs.GetInt("C_Flush3") >= 2)
 			{
-				Counter[1].text = ("2/3").ToString();
+				Counter[1].text = "2/3";
 			}
 			if(PlayerPrefs.GetInt("C_Flush3") >= 3)
 			{
@@ -56,19 +56,19 @@ public class FlushCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Flush3");
 				PlayerPrefs.SetInt("P_Flush_3",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[1].text = ("0/3").ToString();
+				Counter[1].text = "0/3";
 			}
 			if(PlayerPrefs.GetInt("C_Flush4") >= 1)
 			{
-				Counter[2].text = ("1/4").ToString();
+				Counter[2].text = "1/4";
 			}
 			if(PlayerPrefs.GetInt("C_Flush4") >= 2)
 			{
-				Counter[2].text = ("2/4").ToString();
+				Counter[2].text = "2/4";
 			}
 			if(PlayerPrefs.GetInt("C_Flush4") >= 3)
 			{
-				Counter[2].text = ("3/4").ToString();
+				Counter[2].text = "3/4";
 			}
 			if(PlayerPrefs.GetInt("C_Flush4") >= 4)
 			{
@@ -76,23 +76,23 @@ public class FlushCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Flush4");
 				PlayerPrefs.SetInt("P_Flush_4",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[2].text = ("0/4").ToString();
+				Counter[2].text = "0/4";
 			}
 			if(PlayerPrefs.GetInt("C_Flush5") >= 1)
 			{
-				Counter[3].text = ("1/5").ToString();
+				Counter[3].text = "1/5";
 			}
 			if(PlayerPrefs.GetInt("C_Flush5") >= 2)
 			{
-				Counter[3].text = ("2/5").ToString();
+				Counter[3].text = "2/5";
 			}
 			if(PlayerPrefs.GetInt("C_Flush5") >= 3)
 			{
-				Counter[3].text = ("3/5").ToString();
+				Counter[3].text = "3/5";
 			}
 			if(PlayerPrefs.GetInt("C_Flush5") >= 4)
 			{
-				Counter[3].text = ("4/5").ToString();
+				Counter[3].text = "4/5";
 			}
 			if(PlayerPrefs.GetInt("C_Flush5") >= 5)
 			{
@@ -100,27 +100,27 @@ public class FlushCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Flush5");
 				PlayerPrefs.SetInt("P_Flush_5",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[3].text = ("0/5").ToString();
+				Counter[3].text = "0/5";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 1)
 			{
-				Counter[4].text = ("1/6").ToString();
+				Counter[4].text = "1/6";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 2)
 			{
-				Counter[4].text = ("2/6").ToString();
+				Counter[4].text = "2/6";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 3)
 			{
-				Counter[4].text = ("3/6").ToString();
+				Counter[4].text = "3/6";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 4)
 			{
-				Counter[4].text = ("4/6").ToString();
+				Counter[4].text = "4/6";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 5)
 			{
-				Counter[4].text = ("5/6").ToString();
+				Counter[4].text = "5/6";
 			}
 			if(PlayerPrefs.GetInt("C_Flush6") >= 6)
 			{
@@ -128,7 +128,7 @@ public class FlushCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Flush6");
 				PlayerPrefs.SetInt("P_Flush_6",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[4].text = ("0/6").ToString();
+				Counter[4].text = "0/6";
 			}
 			Check_Flush_Level = false;
 		}

@@ -27,14 +27,14 @@ public class PaintCounter : MonoBehaviour
 			// at 2, Counter[1] ends as "2/3".
 			if (PlayerPrefs.GetInt ("C_Paint2") >= 1) 
 			{
-				Counter [0].text = "1/2".ToString ();
+				Counter [0].text = "1/2";
 			}
 			// At the goal the count key is deleted so it reads 0 again, P_Paint_2 is set to 0, and
 			// the text resets to "0/2".
 			if (PlayerPrefs.GetInt ("C_Paint2") >= 2) 
 			{
 				Locks[0].SetActive (true);
-				Counter [0].text = "0/2".ToString ();
+				Counter [0].text = "0/2";
 				PlayerPrefs.DeleteKey ("C_Paint2");
 				PlayerPrefs.SetInt ("P_Paint_2", 0);
 				Unlocked_Items.CheckUnLocked = true;
@@ -42,11 +42,11 @@ public class PaintCounter : MonoBehaviour
 
 			if (PlayerPrefs.GetInt ("C_Paint3") >= 1) 
 			{
-				Counter [1].text = "1/3".ToString ();
+				Counter [1].text = "1/3";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint3") >= 2) 
 			{
-				Counter [1].text = "2/3".ToString ();
+				Counter [1].text = "2/3";
 			}
 			// Any count of 3 or more is treated as the goal, and it resets in the same pass.
 			if (PlayerPrefs.GetInt ("C_Paint3") >= 3) 
@@ -55,20 +55,20 @@ public class PaintCounter : MonoBehaviour
 				PlayerPrefs.DeleteKey ("C_Paint3");
 				PlayerPrefs.SetInt ("P_Paint_3", 0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter [1].text = "0/3".ToString ();
+				Counter [1].text = "0/3";
 			}
 
 			if (PlayerPrefs.GetInt ("C_Paint4") >= 1) 
 			{
-				Counter [2].text = "1/4".ToString ();
+				Counter [2].text = "1/4";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint4") >= 2) 
 			{
-				Counter [2].text = "2/4".ToString ();
+				Counter [2].text = "2/4";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint4") >= 3) 
 			{
-				Counter [2].text = "3/4".ToString ();
+				Counter [2].text = "3/4";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint4") >= 4) 
 			{
@@ -76,24 +76,24 @@ public class PaintCounter : MonoBehaviour
 				PlayerPrefs.DeleteKey ("C_Paint4");
 				PlayerPrefs.SetInt ("P_Paint_4", 0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter [2].text = "0/4".ToString ();
+				Counter [2].text = "0/4";
 			}
 
 			if (PlayerPrefs.GetInt ("C_Paint5") >= 1) 
 			{
-				Counter [3].text = "1/5".ToString ();
+				Counter [3].text = "1/5";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint5") >= 2) 
 			{
-				Counter [3].text = "2/5".ToString ();
+				Counter [3].text = "2/5";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint5") >= 3) 
 			{
-				Counter [3].text = "3/5".ToString ();
+				Counter [3].text = "3/5";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint5") >= 4) 
 			{
-				Counter [3].text = "4/5".ToString ();
+				Counter [3].text = "4/5";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint5") >= 5) 
 			{
@@ -101,28 +101,28 @@ public class PaintCounter : MonoBehaviour
 				PlayerPrefs.DeleteKey ("C_Paint5");
 				PlayerPrefs.SetInt ("P_Paint_5", 0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter [3].text = "0/5".ToString ();
+				Counter [3].text = "0/5";
 			}
 
 			if (PlayerPrefs.GetInt ("C_Paint6") >= 1) 
 			{
-				Counter [4].text = "1/6".ToString ();
+				Counter [4].text = "1/6";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint6") >= 2) 
 			{
-				Counter [4].text = "2/6".ToString ();
+				Counter [4].text = "2/6";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint6") >= 3) 
 			{
-				Counter [4].text = "3/6".ToString ();
+				Counter [4].text = "3/6";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint6") >= 4) 
 			{
-				Counter [4].text = "4/6".ToString ();
+				Counter [4].text = "4/6";
 			}
 			if (PlayerPrefs.GetInt ("C_Paint6") >= 5) 
 			{
-				Counter [4].text = "5/6".ToString ();
+				Counter [4].text = "5/6";
 			}
 			// The sixth use of paint 6 hits the goal. Lower texts are overwritten by "0/6" within
 			// this pass.
@@ -132,7 +132,7 @@ public class PaintCounter : MonoBehaviour
 				PlayerPrefs.DeleteKey ("C_Paint6");
 				PlayerPrefs.SetInt ("P_Paint_6", 0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter [4].text = "0/6".ToString ();
+				Counter [4].text = "0/6";
 			}
 
 			Check_Paint_Level = false;

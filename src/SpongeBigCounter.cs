@@ -32,11 +32,11 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig1");
 				PlayerPrefs.SetInt("P_SpongeBig_1",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[0].text = ("0/1").ToString();
+				Counter[0].text = "0/1";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig2") >= 1)
 			{
-				Counter[1].text = ("1/2").ToString();
+				Counter[1].text = "1/2";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig2") >= 2)
 			{
@@ -44,15 +44,15 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig2");
 				PlayerPrefs.SetInt("P_SpongeBig_2",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[1].text = ("0/2").ToString();
+				Counter[1].text = "0/2";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig3") >= 1)
 			{
-				Counter[2].text = ("1/3").ToString();
+				Counter[2].text = "1/3";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig3") >= 2)
 			{
-				Counter[2].text = ("2/3").ToString();
+				Counter[2].text = "2/3";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig3") >= 3)
 			{
@@ -60,19 +60,19 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig3");
 				PlayerPrefs.SetInt("P_SpongeBig_3",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[2].text = ("0/3").ToString();
+				Counter[2].text = "0/3";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig4") >= 1)
 			{
-				Counter[3].text = ("1/4").ToString();
+				Counter[3].text = "1/4";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig4") >= 2)
 			{
-				Counter[3].text = ("2/4").ToString();
+				Counter[3].text = "2/4";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig4") >= 3)
 			{
-				Counter[3].text = ("3/4").ToString();
+				Counter[3].text = "3/4";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig4") >= 4)
 			{
@@ -80,23 +80,23 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig4");
 				PlayerPrefs.SetInt("P_SpongeBig_4",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[3].text = ("0/4").ToString();
+				Counter[3].text = "0/4";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig5") >= 1)
 			{
-				Counter[4].text = ("1/5").ToString();
+				Counter[4].text = "1/5";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig5") >= 2)
 			{
-				Counter[4].text = ("2/5").ToString();
+				Counter[4].text = "2/5";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig5") >= 3)
 			{
-				Counter[4].text = ("3/5").ToString();
+				Counter[4].text = "3/5";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig5") >= 4)
 			{
-				Counter[4].text = ("4/5").ToString();
+				Counter[4].text = "4/5";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig5") >= 5)
 			{
@@ -104,27 +104,27 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig5");
 				PlayerPrefs.SetInt("P_SpongeBig_5",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[4].text = ("0/5").ToString();
+				Counter[4].text = "0/5";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 1)
 			{
-				Counter[5].text = ("1/6").ToString();
+				Counter[5].text = "1/6";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 2)
 			{
-				Counter[5].text = ("2/6").ToString();
+				Counter[5].text = "2/6";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 3)
 			{
-				Counter[5].text = ("3/6").ToString();
+				Counter[5].text = "3/6";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 4)
 			{
-				Counter[5].text = ("4/6").ToString();
+				Counter[5].text = "4/6";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 5)
 			{
-				Counter[5].text = ("5/6").ToString();
+				Counter[5].text = "5/6";
 			}
 			if(PlayerPrefs.GetInt("C_SpongeBig6") >= 6)
 			{
@@ -132,7 +132,7 @@ public class SpongeBigCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_SpongeBig6");
 				PlayerPrefs.SetInt("P_SpongeBig_6",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[5].text = ("0/6").ToString();
+				Counter[5].text = "0/6";
 			}
 			Check_SpongeBig_Level = false;
 		}

@@ -32,11 +32,11 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel1");
 				PlayerPrefs.SetInt("P_Towel_1",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[0].text = ("0/1").ToString();
+				Counter[0].text = "0/1";
 			}
 			if(PlayerPrefs.GetInt("C_Towel2") >= 1)
 			{
-				Counter[1].text = ("1/2").ToString();
+				Counter[1].text = "1/2";
 			}
 			if(PlayerPrefs.GetInt("C_Towel2") >= 2)
 			{
@@ -44,15 +44,15 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel2");
 				PlayerPrefs.SetInt("P_Towel_2",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[1].text = ("0/2").ToString();
+				Counter[1].text = "0/2";
 			}
 			if(PlayerPrefs.GetInt("C_Towel3") >= 1)
 			{
-				Counter[2].text = ("1/3").ToString();
+				Counter[2].text = "1/3";
 			}
 			if(PlayerPrefs.GetInt("C_Towel3") >= 2)
 			{
-				Counter[2].text = ("2/3").ToString();
+				Counter[2].text = "2/3";
 			}
 			if(PlayerPrefs.GetInt("C_Towel3") >= 3)
 			{
@@ -60,19 +60,19 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel3");
 				PlayerPrefs.SetInt("P_Towel_3",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[2].text = ("0/3").ToString();
+				Counter[2].text = "0/3";
 			}
 			if(PlayerPrefs.GetInt("C_Towel4") >= 1)
 			{
-				Counter[3].text = ("1/4").ToString();
+				Counter[3].text = "1/4";
 			}
 			if(PlayerPrefs.GetInt("C_Towel4") >= 2)
 			{
-				Counter[3].text = ("2/4").ToString();
+				Counter[3].text = "2/4";
 			}
 			if(PlayerPrefs.GetInt("C_Towel4") >= 3)
 			{
-				Counter[3].text = ("3/4").ToString();
+				Counter[3].text = "3/4";
 			}
 			if(PlayerPrefs.GetInt("C_Towel4") >= 4)
 			{
@@ -80,23 +80,23 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel4");
 				PlayerPrefs.SetInt("P_Towel_4",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[3].text = ("0/4").ToString();
+				Counter[3].text = "0/4";
 			}
 			if(PlayerPrefs.GetInt("C_Towel5") >= 1)
 			{
-				Counter[4].text = ("1/5").ToString();
+				Counter[4].text = "1/5";
 			}
 			if(PlayerPrefs.GetInt("C_Towel5") >= 2)
 			{
-				Counter[4].text = ("2/5").ToString();
+				Counter[4].text = "2/5";
 			}
 			if(PlayerPrefs.GetInt("C_Towel5") >= 3)
 			{
-				Counter[4].text = ("3/5").ToString();
+				Counter[4].text = "3/5";
 			}
 			if(PlayerPrefs.GetInt("C_Towel5") >= 4)
 			{
-				Counter[4].text = ("4/5").ToString();
+				Counter[4].text = "4/5";
 			}
 			if(PlayerPrefs.GetInt("C_Towel5") >= 5)
 			{
@@ -104,27 +104,27 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel5");
 				PlayerPrefs.SetInt("P_Towel_5",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[4].text = ("0/5").ToString();
+				Counter[4].text = "0/5";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 1)
 			{
-				Counter[5].text = ("1/6").ToString();
+				Counter[5].text = "1/6";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 2)
 			{
-				Counter[5].text = ("2/6").ToString();
+				Counter[5].text = "2/6";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 3)
 			{
-				Counter[5].text = ("3/6").ToString();
+				Counter[5].text = "3/6";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 4)
 			{
-				Counter[5].text = ("4/6").ToString();
+				Counter[5].text = "4/6";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 5)
 			{
-				Counter[5].text = ("5/6").ToString();
+				Counter[5].text = "5/6";
 			}
 			if(PlayerPrefs.GetInt("C_Towel6") >= 6)
 			{
@@ -132,7 +132,7 @@ public class TowelCounter : MonoBehaviour {
 				PlayerPrefs.DeleteKey("C_Towel6");
 				PlayerPrefs.SetInt("P_Towel_6",0);
 				Unlocked_Items.CheckUnLocked = true;
-				Counter[5].text = ("0/6").ToString();
+				Counter[5].text = "0/6";
 			}
 			Check_Towel_Level = false;
 		}

@@ -95,8 +95,6 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		internal IEnumerable<Component> Components { get { return components; } }
-
 		public void SetActive(bool value)
 		{
 			if (activeSelf == value) return;

@@ -359,7 +359,7 @@ public partial class Unlocked_Items : MonoBehaviour
             Bulb_PlayerPref2.BulbCheck = true;
 
             B_ScrewPannelGrey.SetActive(false);
-            B_G.SetActive(true); ;
+            B_G.SetActive(true);
             PlayerPrefs.SetInt("2Bulb1", 0);
             PlayerPrefs.SetInt("2Bulb2", 0);
             PlayerPrefs.SetInt("2Bulb3", 0);

@@ -137,7 +137,7 @@ public partial class Unlocked_Items : MonoBehaviour {
 			Diamond -= 75;											
 			PlayerPrefs.SetInt ("Diamond", Diamond);					
 
-			// P_Rims_N is set to 1 here and never cleared in this file, so it stays set after a
+			// P_Rims_N is set to 1 here and never cleared in this class, so it stays set after a
 			// later rim is chosen. F_Rims_1..6 and Rims1..6 are rewritten each time so exactly one
 			// of each set is 1.
 			PlayerPrefs.SetInt ("P_Rims_1", 1);

@@ -21,7 +21,7 @@ public partial class Unlocked_Items : MonoBehaviour
 			var Diamond = PlayerPrefs.GetInt ("Diamond");
 			Diamond = Diamond - 95;
 			PlayerPrefs.SetInt ("Diamond", Diamond);
-			// P_Hammer_3 records ownership, and no method in this file resets it. The Hammer1 to
+			// P_Hammer_3 records ownership, and no method in this class resets it. The Hammer1 to
 			// Hammer6 keys below record which hammer is selected.
 			PlayerPrefs.SetInt ("P_Hammer_3", 1);
 			CheckUnLocked = true;
